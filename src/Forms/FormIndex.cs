@@ -8,9 +8,9 @@ using System.Text;
 using System.Threading;
 using System.Runtime.InteropServices;
 
-using ZZ.AppCommons;
-using ZZ.AppCommons.Common;
-using ZZ.WinUI.Forms;
+using ALNOVIK.AppCommons;
+using ALNOVIK.AppCommons.Common;
+using ALNOVIK.WinUI.Forms;
 using RaldeRa.Forms.Index;
 
 using RaldeRa.Forms.User;
@@ -1199,10 +1199,10 @@ namespace RaldeRa.Forms
             string pageSize = paramService.GetParamInfo(StringLookup.JuxGFhoTj(16918), StringLookup.JuxGFhoTj(16934));
             // The page size defaults to 20 and is shared with the business-rule layer. A numeric
             // setting overrides it, but a missing or non-numeric value keeps 20.
-            FunctionParam.pageSize = ZZ.TService.AppCode.Rule.BusinessRule.PAGESIZE = 20;
+            FunctionParam.pageSize = ALNOVIK.TService.AppCode.Rule.BusinessRule.PAGESIZE = 20;
             if (QCommon.IsNumeric(pageSize))
             {
-                FunctionParam.pageSize = ZZ.TService.AppCode.Rule.BusinessRule.PAGESIZE = int.Parse(pageSize);
+                FunctionParam.pageSize = ALNOVIK.TService.AppCode.Rule.BusinessRule.PAGESIZE = int.Parse(pageSize);
             }
             paramService = null;
 
@@ -1212,7 +1212,7 @@ namespace RaldeRa.Forms
             // These delegates let other modules dial, open a customer for editing and show notices
             // through this form. They must be set before those modules are used.
             FunctionParam.callPhone = new FunctionParam.CallPhone(callPhone);
-            ZZ.AppDefine.AppCode.DefineService.showCustEdit = new ZZ.AppDefine.AppCode.DefineService.ShowCustEdit(ShowEdit);
+            ALNOVIK.AppDefine.AppCode.DefineService.showCustEdit = new ALNOVIK.AppDefine.AppCode.DefineService.ShowCustEdit(ShowEdit);
             FunctionParam.noticeshow = new FunctionParam.NoticeShow(ShowNotice);
             // Both timers start only after all load work is finished. The startup tick therefore
             // runs after the first layout, and the licence check runs 2 seconds later.
@@ -1244,7 +1244,7 @@ namespace RaldeRa.Forms
         {
             // Closing asks for confirmation only while isClose is unset. When the login check has
             // forced an exit, the window closes without asking.
-            if (!ZZ.TService.AppCode.Common.Authorizate.isClose)
+            if (!ALNOVIK.TService.AppCode.Common.Authorizate.isClose)
             {
                 if (DialogResult.Yes != MessageBox.Show(StringLookup.JuxGFhoTj(17090), FunctionParam.SoftName, MessageBoxButtons.YesNo, MessageBoxIcon.Question))
                 {
@@ -1353,13 +1353,13 @@ namespace RaldeRa.Forms
             }
             else if (typeName == StringLookup.JuxGFhoTj(17200))
             {
-                ZZ.AppDefine.Forms.UCList list = (ZZ.AppDefine.Forms.UCList)control;
+                ALNOVIK.AppDefine.Forms.UCList list = (ALNOVIK.AppDefine.Forms.UCList)control;
                 list.current_dbText = tabText;
                 panelMain.Controls.Add(list);
             }
             else if (typeName == StringLookup.JuxGFhoTj(17216))
             {
-                ZZ.AppDefine.Forms.UCRelaList relaList = (ZZ.AppDefine.Forms.UCRelaList)control;
+                ALNOVIK.AppDefine.Forms.UCRelaList relaList = (ALNOVIK.AppDefine.Forms.UCRelaList)control;
                 relaList.current_dbText = tabText;
                 panelMain.Controls.Add(relaList);
             }
@@ -1378,7 +1378,7 @@ namespace RaldeRa.Forms
         {
             panelMain.Controls.Clear();
             FunctionParam.CurrentUseTable = table;
-            ZZ.AppDefine.Forms.UCList list = new ZZ.AppDefine.Forms.UCList();
+            ALNOVIK.AppDefine.Forms.UCList list = new ALNOVIK.AppDefine.Forms.UCList();
             list.current_dbText = tabModules.SelectedTab != null ? tabModules.SelectedTab.Text : "";
             list.define_viewEnable = viewEnable;
             list.define_addEnable = addEnable;
@@ -1403,7 +1403,7 @@ namespace RaldeRa.Forms
         {
             panelMain.Controls.Clear();
             FunctionParam.CurrentUseTable = table;
-            ZZ.AppDefine.Forms.UCRelaList list = new ZZ.AppDefine.Forms.UCRelaList();
+            ALNOVIK.AppDefine.Forms.UCRelaList list = new ALNOVIK.AppDefine.Forms.UCRelaList();
             list.current_dbText = tabModules.SelectedTab != null ? tabModules.SelectedTab.Text : "";
             list.define_viewEnable = viewEnable;
             list.define_addEnable = addEnable;
@@ -1427,7 +1427,7 @@ namespace RaldeRa.Forms
         private void LoadSystemTabs()
         {
             string sql = string.Format(StringLookup.JuxGFhoTj(17240), ParamEnum.Param_Define_SystemName);
-            ZZ.AppDefine.AppCode.SysParamService service = new ZZ.AppDefine.AppCode.SysParamService();
+            ALNOVIK.AppDefine.AppCode.SysParamService service = new ALNOVIK.AppDefine.AppCode.SysParamService();
             DataTable table = service.GetSysList(sql);
             service = null;
             if (table != null && table.Rows.Count > 0)
@@ -1517,7 +1517,7 @@ namespace RaldeRa.Forms
         private void LoadModuleTabs(string groupCodes)
         {
             string sql = string.Format(StringLookup.JuxGFhoTj(17624), ParamEnum.Param_Define_SystemName, groupCodes.Replace(StringLookup.JuxGFhoTj(17706), StringLookup.JuxGFhoTj(17712)));
-            ZZ.AppDefine.AppCode.SysParamService service = new ZZ.AppDefine.AppCode.SysParamService();
+            ALNOVIK.AppDefine.AppCode.SysParamService service = new ALNOVIK.AppDefine.AppCode.SysParamService();
             DataTable table = service.GetSysList(sql);
             service = null;
             if (table != null && table.Rows.Count > 0 && groupCodes.Length > 0)
@@ -1873,7 +1873,7 @@ namespace RaldeRa.Forms
             // The column editor works on the table named here, so the global current table is
             // switched before it opens.
             FunctionParam.CurrentUseTable = StringLookup.JuxGFhoTj(19960);
-            ZZ.AppDefine.Forms.Column.FormColumn form = new ZZ.AppDefine.Forms.Column.FormColumn();
+            ALNOVIK.AppDefine.Forms.Column.FormColumn form = new ALNOVIK.AppDefine.Forms.Column.FormColumn();
             if (form.ShowDialog() == DialogResult.OK)
             {
                 // After the columns change, the cached column table and cached SQL text are
@@ -1943,9 +1943,9 @@ namespace RaldeRa.Forms
             timerAuth.Enabled = false;
             // The licence check runs once, 2 seconds after load, and only in this authorisation
             // mode with debug logging off.
-            if (ZZ.TService.AppCode.Common.Authorizate.isXYB && !ZZ.TService.AppCode.Common.CFileLog.DebugEnable)
+            if (ALNOVIK.TService.AppCode.Common.Authorizate.isXYB && !ALNOVIK.TService.AppCode.Common.CFileLog.DebugEnable)
             {
-                ZZ.TServer.AppCode.Common.AuService auService = new ZZ.TServer.AppCode.Common.AuService();
+                ALNOVIK.TServer.AppCode.Common.AuService auService = new ALNOVIK.TServer.AppCode.Common.AuService();
                 DataTable table = auService.Getdata(string.Format(StringLookup.JuxGFhoTj(20244)));
                 string code = "";
                 string key = "";
@@ -1955,7 +1955,7 @@ namespace RaldeRa.Forms
                     key = table.Rows[0][StringLookup.JuxGFhoTj(20496)].ToString();
                     // The key is hashed with MD5 before being placed in the query string, so the
                     // raw stored value is not sent.
-                    key = ZZ.TService.AppCode.Common.SercurityLib.MD5.HashString(key);
+                    key = ALNOVIK.TService.AppCode.Common.SercurityLib.MD5.HashString(key);
                 }
                 string url = string.Format(StringLookup.JuxGFhoTj(20510), FunctionParam.ahurl, key, QCommon.GetRandom(), code);
                 webAuth.Navigate(url);
@@ -2088,7 +2088,7 @@ namespace RaldeRa.Forms
                             // isClose is set before the exit dialog opens. FormIndex_FormClosing
                             // checks this flag, so the following close skips the "minimise
                             // instead?" prompt.
-                            ZZ.TService.AppCode.Common.Authorizate.isClose = true;
+                            ALNOVIK.TService.AppCode.Common.Authorizate.isClose = true;
                             // The exit dialog must be created on the UI thread. InvokeShowBackup
                             // marshals it there and blocks this loop until the dialog closes.
                             InvokeShowBackup();
@@ -2525,7 +2525,7 @@ namespace RaldeRa.Forms
                     {
                     }
                 }
-                Com.App.Tel.Forms.JXCSystem.FormXG frm = new Com.App.Tel.Forms.JXCSystem.FormXG();
+                Com_App.Tel.Forms.JXCSystem.FormXG frm = new Com_App.Tel.Forms.JXCSystem.FormXG();
                 // The call is logged only when the follow-up dialog returns OK. Cancelling it
                 // leaves no record for a recorded call.
                 if (frm.ShowDialog() == DialogResult.OK)

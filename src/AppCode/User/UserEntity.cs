@@ -21,6 +21,15 @@ namespace RaldeRa.AppCode.User
         string userRoleValue;
         string rightType;
         string rightScope;
+        string tid;
+        /// <summary>
+        /// 記住密碼標記 / 記錄編號
+        /// </summary>
+        public string Tid
+        {
+            get { return tid; }
+            set { tid = value; }
+        }
         /// <summary>
         /// 角色值
         /// </summary>

@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using ALNOVIK.AppCommons;
 using ALNOVIK.TService.AppCode.Common;
+using SercurityLib = ALNOVIK.TService.AppCode.Common.SercurityLib;
 
 namespace RaldeRa.AppCode.User
 {

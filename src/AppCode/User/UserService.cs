@@ -38,7 +38,7 @@ namespace RaldeRa.AppCode.User
             else
             {
                 MessageBox.Show("注册用户错误", "提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                return true;
+                return false;
             }
         }
 
@@ -148,7 +148,7 @@ namespace RaldeRa.AppCode.User
         private void UserExists()
         {
             RaldeRa.AppCode.User.UserManageService ums = new RaldeRa.AppCode.User.UserManageService();
-            string condition = string.Format(@"where memberid='{0}' and username='{1}'", FunctionParam.Memberid, FunctionParam.UserName);
+            string condition = string.Format(@"memberid='{0}' and username='{1}'", FunctionParam.Memberid, FunctionParam.UserName);
             DataTable dt = ums.SearchUserManage(condition);
 
             if (dt != null && dt.Rows.Count > 0)

@@ -231,7 +231,7 @@ namespace RaldeRa.Forms.User
 
         protected void FormLogin_FormLoad(object sender, EventArgs e)
         {
-            this.BackgroundImage = Image.FromFile(string.Format("{0}\\login.png", Application.StartupPath));
+            this.BackgroundImage = Image.FromFile(string.Format("{0}/login.png", Application.StartupPath));
 
             #region 读取用户配置
             //获取配置文件中的用户名
@@ -303,7 +303,7 @@ namespace RaldeRa.Forms.User
         /// <param name="e"></param>
         protected void BtnLogin_Click(object sender, EventArgs e)
         {
-            if (txtUserName.Text.Trim().Length <= 0 || txtUserName.Text.Trim().Length <= 0)
+            if (txtUserName.Text.Trim().Length <= 0 || txtUserPass.Text.Trim().Length <= 0)
             {
                 MessageBox.Show("请输入用户信息", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;

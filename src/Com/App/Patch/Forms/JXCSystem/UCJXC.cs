@@ -1,0 +1,11 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+
+namespace Com.App.Patch.Forms.JXCSystem
+{
+    public class UCJXC : UserControl
+    {
+        public string current_dbText = "";
+    }
+}

@@ -1,0 +1,10 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+
+namespace Com.KHSYS.Forms.Params
+{
+    public class FormUser : Form
+    {
+    }
+}

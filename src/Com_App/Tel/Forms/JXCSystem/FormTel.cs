@@ -1,0 +1,11 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+
+namespace Com_App.Tel.Forms.JXCSystem
+{
+    public class FormTel : Form
+    {
+        public string type = "";
+    }
+}

@@ -1,0 +1,10 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+
+namespace Com_App.Tel.Forms.JXCSystem
+{
+    public class UCTel : UserControl
+    {
+    }
+}

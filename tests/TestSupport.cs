@@ -1,0 +1,138 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using ALNOVIK.AppCommons;
+using ALNOVIK.TService.AppCode.DAO;
+using MySqlConnector;
+using NUnit.Framework;
+
+namespace RaldeRa.Tests
+{
+    /// <summary>
+    /// Runs once: the run folder is the test folder, the SQL scripts are loaded, the database is
+    /// the one of Config/db.cfg (tools/db.sh made it).
+    /// </summary>
+    [SetUpFixture]
+    public class TestSetup
+    {
+        [OneTimeSetUp]
+        public void Init()
+        {
+            FunctionParam.AppPath = TestContext.CurrentContext.TestDirectory;
+            Environment.CurrentDirectory = FunctionParam.AppPath;
+            ALNOVIK.AppCommons.SQLScript.InitialSqlScript();
+            ExecuteData.Reload();
+        }
+    }
+
+    public static class TestDb
+    {
+        static string Connection()
+        {
+            MySqlConnectionStringBuilder b = new MySqlConnectionStringBuilder();
+            string cfg = ExecuteData.DbConfig;
+            b.Server = ALNOVIK.AppCommons.Common.QCommon.ReadSetting(cfg, "dbserver");
+            b.Port = uint.Parse(ALNOVIK.AppCommons.Common.QCommon.ReadSetting(cfg, "dbport"));
+            b.Database = ALNOVIK.AppCommons.Common.QCommon.ReadSetting(cfg, "dbname");
+            b.UserID = ALNOVIK.AppCommons.Common.QCommon.ReadSetting(cfg, "dbuser");
+            b.Password = ALNOVIK.AppCommons.Common.QCommon.ReadSetting(cfg, "dbpass");
+            b.AllowUserVariables = true;
+            return b.ConnectionString;
+        }
+
+        /// <summary>Loads the schema and its seed again.</summary>
+        public static void Reset()
+        {
+            string dir = TestContext.CurrentContext.TestDirectory;
+            while (!File.Exists(Path.Combine(dir, "src", "Database", "schema.sql")))
+            {
+                dir = Path.GetDirectoryName(dir);
+            }
+            Exec(File.ReadAllText(Path.Combine(dir, "src", "Database", "schema.sql")));
+        }
+
+        public static int Exec(string sql)
+        {
+            using (MySqlConnection c = new MySqlConnection(Connection()))
+            {
+                c.Open();
+                return new MySqlCommand(sql, c).ExecuteNonQuery();
+            }
+        }
+
+        /// <summary>The first value of a query, as text ("" for none).</summary>
+        public static string Scalar(string sql)
+        {
+            using (MySqlConnection c = new MySqlConnection(Connection()))
+            {
+                c.Open();
+                object v = new MySqlCommand(sql, c).ExecuteScalar();
+                return v == null || v is DBNull ? "" : v.ToString();
+            }
+        }
+    }
+
+    /// <summary>
+    /// Answers the windows a piece of code opens: each newly shown form is handed to the next
+    /// handler; with none left it is closed with Cancel. Every form seen is recorded.
+    /// </summary>
+    public static class Ui
+    {
+        public static string MessageText(Form f)
+        {
+            FieldInfo field = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+            return field == null ? null : (string)field.GetValue(f);
+        }
+
+        /// <summary>A message box's text, or another form's type name.</summary>
+        public static string Describe(Form f)
+        {
+            return MessageText(f) ?? f.GetType().Name;
+        }
+
+        public static Action<Form> Answer(DialogResult result)
+        {
+            return f => f.DialogResult = result;
+        }
+
+        public static List<string> Run(Action action, params Action<Form>[] handlers)
+        {
+            List<string> seen = new List<string>();
+            HashSet<Form> known = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+            Queue<Action<Form>> queue = new Queue<Action<Form>>(handlers);
+            Timer timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (!f.Visible || known.Contains(f))
+                    {
+                        continue;
+                    }
+                    known.Add(f);
+                    seen.Add(Describe(f));
+                    Action<Form> handler = queue.Count > 0 ? queue.Dequeue() : Answer(DialogResult.Cancel);
+                    handler(f);
+                    if (f.Modal || handler == null)
+                    {
+                        continue;
+                    }
+                }
+            };
+            timer.Start();
+            try
+            {
+                action();
+            }
+            finally
+            {
+                timer.Stop();
+                timer.Dispose();
+            }
+            return seen;
+        }
+    }
+}
