@@ -61,3 +61,209 @@ CREATE TABLE sys_login (
 ) DEFAULT CHARSET = utf8mb4;
 DROP PROCEDURE IF EXISTS proAddSys;
 CREATE PROCEDURE proAddSys(IN p_code VARCHAR(50), IN p_user VARCHAR(50)) REPLACE INTO sys_login (username, usercode, logintime) VALUES (p_user, p_code, NOW());
+
+-- 短信队列 [sms]: stat 'wait' until the gateway takes the message, then 'sent' with its senddate;
+-- kind 'birthday' for the automatic birthday messages (mainkey = the customer's cf00)
+DROP TABLE IF EXISTS sms_send;
+CREATE TABLE sms_send (
+  tid INT AUTO_INCREMENT PRIMARY KEY,
+  mobile VARCHAR(50) NOT NULL DEFAULT '',
+  content VARCHAR(1000) NOT NULL DEFAULT '',
+  stat VARCHAR(10) NOT NULL DEFAULT 'wait',
+  kind VARCHAR(20) NOT NULL DEFAULT '',
+  mainkey VARCHAR(50) NOT NULL DEFAULT '',
+  username VARCHAR(50) NOT NULL DEFAULT '',
+  senddate DATETIME NULL,
+  regdate DATETIME NULL
+) DEFAULT CHARSET = utf8mb4;
+-- 短信设置: the gateway's address, the account on it, the birthday greeting
+DELETE FROM sysparam WHERE ptype = 'sms';
+INSERT INTO sysparam (ptype, pname, pvalue) VALUES ('sms', 'gateway', 'http://127.0.0.1:8860/sms'), ('sms', 'account', 'demo'), ('sms', 'birthday', '祝您生日快乐，万事如意！');
+
+-- 设置 [settings]: the plain settings of each kind (ptype 'base', 'customer', 'sal', 'email');
+-- weburl is the address FormWeb shows
+INSERT INTO sysparam (ptype, pname, pvalue) VALUES ('base', 'weburl', 'http://127.0.0.1/'), ('base', 'company', '我的公司');
+INSERT INTO sysparam (ptype, pname, pvalue) VALUES ('customer', 'custype', '普通客户,重要客户,VIP客户'), ('customer', 'cussource', '电话,网络,介绍');
+INSERT INTO sysparam (ptype, pname, pvalue) VALUES ('sal', 'saltype', '现金,转账'), ('sal', 'salunit', '件,套,台');
+INSERT INTO sysparam (ptype, pname, pvalue) VALUES ('email', 'smtpserver', '127.0.0.1'), ('email', 'smtpport', '25'), ('email', 'mailfrom', '');
+
+-- 配件 [settings]: the parts FormAddPart adds
+DROP TABLE IF EXISTS jxc_part;
+CREATE TABLE jxc_part (
+  tid INT AUTO_INCREMENT PRIMARY KEY,
+  partno VARCHAR(50) NOT NULL DEFAULT '',
+  partname VARCHAR(100) NOT NULL DEFAULT '',
+  spec VARCHAR(100) NOT NULL DEFAULT '',
+  unit VARCHAR(20) NOT NULL DEFAULT '',
+  price VARCHAR(20) NOT NULL DEFAULT '',
+  memo VARCHAR(500) NOT NULL DEFAULT '',
+  memberid VARCHAR(50) NOT NULL DEFAULT '',
+  username VARCHAR(50) NOT NULL DEFAULT '',
+  regdate DATETIME NULL
+) DEFAULT CHARSET = utf8mb4;
+
+-- 打印模板 [settings]: one template a receipt (its header and footer text)
+DROP TABLE IF EXISTS print_template;
+CREATE TABLE print_template (
+  tid INT AUTO_INCREMENT PRIMARY KEY,
+  receipt VARCHAR(100) NOT NULL UNIQUE,
+  header VARCHAR(2000) NOT NULL DEFAULT '',
+  footer VARCHAR(2000) NOT NULL DEFAULT '',
+  updtime DATETIME NULL
+) DEFAULT CHARSET = utf8mb4;
+
+-- 客户 [home]: cf00 the customer key (seeid), cf01 name, cf02 phone, cf03 mobile, cf04 company,
+-- cf05 address, cf06 type, cf07 source, cf08 email, cf09 qq, cf10 remark, cf11 the tid as text
+DROP TABLE IF EXISTS cf_customer;
+CREATE TABLE cf_customer (
+  tid INT AUTO_INCREMENT PRIMARY KEY,
+  cf00 VARCHAR(50) NOT NULL DEFAULT '',
+  cf01 VARCHAR(100) NOT NULL DEFAULT '',
+  cf02 VARCHAR(50) NOT NULL DEFAULT '',
+  cf03 VARCHAR(50) NOT NULL DEFAULT '',
+  cf04 VARCHAR(200) NOT NULL DEFAULT '',
+  cf05 VARCHAR(200) NOT NULL DEFAULT '',
+  cf06 VARCHAR(50) NOT NULL DEFAULT '',
+  cf07 VARCHAR(50) NOT NULL DEFAULT '',
+  cf08 VARCHAR(100) NOT NULL DEFAULT '',
+  cf09 VARCHAR(50) NOT NULL DEFAULT '',
+  cf10 VARCHAR(1000) NOT NULL DEFAULT '',
+  cf11 VARCHAR(20) NOT NULL DEFAULT '',
+  memberid VARCHAR(50) NOT NULL DEFAULT '',
+  username VARCHAR(50) NOT NULL DEFAULT '',
+  usergroup VARCHAR(50) NOT NULL DEFAULT '',
+  birthday VARCHAR(10) NOT NULL DEFAULT '',
+  regdate DATETIME NULL,
+  KEY ix_cf00 (cf00),
+  KEY ix_cf02 (cf02)
+) DEFAULT CHARSET = utf8mb4;
+
+-- 列定义 [home]: the columns of a table as lists and forms show them (visible 1/0, by sortno)
+DROP TABLE IF EXISTS define_column;
+CREATE TABLE define_column (
+  tid INT AUTO_INCREMENT PRIMARY KEY,
+  tablename VARCHAR(50) NOT NULL,
+  field VARCHAR(50) NOT NULL,
+  caption VARCHAR(100) NOT NULL DEFAULT '',
+  width INT NOT NULL DEFAULT 100,
+  visible INT NOT NULL DEFAULT 1,
+  sortno INT NOT NULL DEFAULT 0
+) DEFAULT CHARSET = utf8mb4;
+INSERT INTO define_column (tablename, field, caption, width, visible, sortno) VALUES
+  ('cf_customer', 'cf00', '客户编号', 100, 0, 0), ('cf_customer', 'cf01', '客户名称', 120, 1, 1),
+  ('cf_customer', 'cf02', '电话', 100, 1, 2), ('cf_customer', 'cf03', '手机', 100, 1, 3),
+  ('cf_customer', 'cf04', '单位', 150, 1, 4), ('cf_customer', 'cf05', '地址', 150, 1, 5),
+  ('cf_customer', 'cf06', '客户类型', 80, 1, 6), ('cf_customer', 'cf07', '客户来源', 80, 1, 7),
+  ('cf_customer', 'cf08', '邮箱', 120, 1, 8), ('cf_customer', 'cf09', 'QQ', 80, 1, 9),
+  ('cf_customer', 'cf10', '备注', 200, 1, 10), ('cf_customer', 'birthday', '生日', 80, 1, 11),
+  ('cf_customer', 'cf11', '序号', 50, 0, 12);
+
+-- 通知 [home]: ntype the kind, mainkey the key it concerns (a customer's cf00 ...), noticedate when
+-- it is due, stat '' until handled, username whose notice it is
+DROP TABLE IF EXISTS kh_notice;
+CREATE TABLE kh_notice (
+  tid INT AUTO_INCREMENT PRIMARY KEY,
+  ntype VARCHAR(50) NOT NULL DEFAULT '',
+  title VARCHAR(200) NOT NULL DEFAULT '',
+  content VARCHAR(2000) NOT NULL DEFAULT '',
+  mainkey VARCHAR(50) NOT NULL DEFAULT '',
+  noticedate DATETIME NULL,
+  stat VARCHAR(50) NOT NULL DEFAULT '',
+  username VARCHAR(50) NOT NULL DEFAULT '',
+  memberid VARCHAR(50) NOT NULL DEFAULT '',
+  regdate DATETIME NULL
+) DEFAULT CHARSET = utf8mb4;
+
+-- 回访 [home]: one visit of a customer (seeid = cf00, cftid = cf11) by username; review* the
+-- review of that visit
+DROP TABLE IF EXISTS kh_see;
+CREATE TABLE kh_see (
+  tid INT AUTO_INCREMENT PRIMARY KEY,
+  seeid VARCHAR(50) NOT NULL DEFAULT '',
+  cftid VARCHAR(20) NOT NULL DEFAULT '',
+  cfname VARCHAR(100) NOT NULL DEFAULT '',
+  seecontent VARCHAR(2000) NOT NULL DEFAULT '',
+  seedate DATETIME NULL,
+  username VARCHAR(50) NOT NULL DEFAULT '',
+  memberid VARCHAR(50) NOT NULL DEFAULT '',
+  reviewcontent VARCHAR(2000) NOT NULL DEFAULT '',
+  reviewuser VARCHAR(50) NOT NULL DEFAULT '',
+  reviewdate DATETIME NULL
+) DEFAULT CHARSET = utf8mb4;
+
+-- 成交 [home]: one deal with a customer (seeid = cf00): quantity and amount, by username
+DROP TABLE IF EXISTS kh_sale;
+CREATE TABLE kh_sale (
+  tid INT AUTO_INCREMENT PRIMARY KEY,
+  seeid VARCHAR(50) NOT NULL DEFAULT '',
+  cfname VARCHAR(100) NOT NULL DEFAULT '',
+  product VARCHAR(200) NOT NULL DEFAULT '',
+  quantity INT NOT NULL DEFAULT 0,
+  amount DECIMAL(12,2) NOT NULL DEFAULT 0,
+  saledate DATETIME NULL,
+  username VARCHAR(50) NOT NULL DEFAULT '',
+  memberid VARCHAR(50) NOT NULL DEFAULT '',
+  regdate DATETIME NULL
+) DEFAULT CHARSET = utf8mb4;
+
+-- 模块组 [main]: the main toolbar's group buttons; wntype 1 = the main window, groupcodes the
+-- comma-separated module (tab) codes of the group, groupimage an optional image file under the
+-- run folder
+DROP TABLE IF EXISTS wn_group;
+CREATE TABLE wn_group (
+  tid INT AUTO_INCREMENT PRIMARY KEY,
+  wntype INT NOT NULL DEFAULT 1,
+  groupname VARCHAR(100) NOT NULL DEFAULT '',
+  groupcodes VARCHAR(1000) NOT NULL DEFAULT '',
+  groupimage VARCHAR(200) NOT NULL DEFAULT '',
+  sortno INT NOT NULL DEFAULT 0
+) DEFAULT CHARSET = utf8mb4;
+INSERT INTO wn_group (wntype, groupname, groupcodes, sortno) VALUES
+  (1, '客户管理', '18018,18036,18116', 1), (1, '营销服务', '18072,18092,18258', 2);
+-- 主窗体启动时读取的参数 [main] (类别与名称即程序读取时的编码): version, alarm (on), clearing the
+-- notices at start (off), page size
+INSERT INTO sysparam (ptype, pname, pvalue) VALUES ('16460', '16484', '1.0'), ('16594', '16618', '16702'),
+  ('16708', '16732', ''), ('16918', '16934', '20');
+
+-- 邮件 [tabs]: the emails sent to a customer (seeid = cf00) by username
+DROP TABLE IF EXISTS kh_email;
+CREATE TABLE kh_email (
+  tid INT AUTO_INCREMENT PRIMARY KEY,
+  seeid VARCHAR(50) NOT NULL DEFAULT '',
+  cfname VARCHAR(100) NOT NULL DEFAULT '',
+  mailto VARCHAR(100) NOT NULL DEFAULT '',
+  subject VARCHAR(200) NOT NULL DEFAULT '',
+  content VARCHAR(4000) NOT NULL DEFAULT '',
+  senddate DATETIME NULL,
+  username VARCHAR(50) NOT NULL DEFAULT '',
+  memberid VARCHAR(50) NOT NULL DEFAULT ''
+) DEFAULT CHARSET = utf8mb4;
+
+-- 工作报告 [tabs]: a user's report (rtype 日报/周报/月报) for reportdate
+DROP TABLE IF EXISTS kh_workreport;
+CREATE TABLE kh_workreport (
+  tid INT AUTO_INCREMENT PRIMARY KEY,
+  rtype VARCHAR(20) NOT NULL DEFAULT '',
+  title VARCHAR(200) NOT NULL DEFAULT '',
+  content VARCHAR(4000) NOT NULL DEFAULT '',
+  reportdate DATETIME NULL,
+  username VARCHAR(50) NOT NULL DEFAULT '',
+  memberid VARCHAR(50) NOT NULL DEFAULT '',
+  regdate DATETIME NULL
+) DEFAULT CHARSET = utf8mb4;
+
+-- 出入库 [tabs]: one stock movement of a part (partno of jxc_part); stype the kind of movement
+-- (UCStore.type), quantity and price, by username
+DROP TABLE IF EXISTS jxc_store;
+CREATE TABLE jxc_store (
+  tid INT AUTO_INCREMENT PRIMARY KEY,
+  stype VARCHAR(50) NOT NULL DEFAULT '',
+  partno VARCHAR(50) NOT NULL DEFAULT '',
+  partname VARCHAR(100) NOT NULL DEFAULT '',
+  quantity INT NOT NULL DEFAULT 0,
+  price VARCHAR(20) NOT NULL DEFAULT '',
+  storedate DATETIME NULL,
+  remark VARCHAR(500) NOT NULL DEFAULT '',
+  username VARCHAR(50) NOT NULL DEFAULT '',
+  memberid VARCHAR(50) NOT NULL DEFAULT ''
+) DEFAULT CHARSET = utf8mb4;

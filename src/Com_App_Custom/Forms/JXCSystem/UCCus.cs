@@ -1,11 +1,9 @@
-using System;
-using System.Data;
-using System.Windows.Forms;
-
 namespace Com_App_Custom.Forms.JXCSystem
 {
-    public class UCCus : UserControl
+    /// <summary>
+    /// 自定义模块列表: 与 UCJXC 相同, 显示当前表
+    /// </summary>
+    public class UCCus : Com.App.Patch.Forms.JXCSystem.UCJXC
     {
-        public string current_dbText = "";
     }
 }

@@ -1,10 +1,16 @@
-using System;
-using System.Data;
-using System.Windows.Forms;
+using Com.App.Sms.AppCode.Sms;
+using Com.KHSYS.AppCode.Common;
 
 namespace Com.App.Sms.Forms
 {
-    public class UCSms : UserControl
+    /// <summary>
+    /// 短信列表: 队列中的短信及其发送状态
+    /// </summary>
+    public class UCSms : GridList
     {
+        public UCSms()
+            : base(() => new SmsServer().GetSmsList())
+        {
+        }
     }
 }

@@ -1,10 +1,16 @@
-using System;
-using System.Data;
-using System.Windows.Forms;
+using ALNOVIK.TService.AppCode.Rule;
+using Com.KHSYS.AppCode.Common;
 
 namespace Com.KHSYS.Forms.Email
 {
-    public class UCEmail : UserControl
+    /// <summary>
+    /// 邮件列表: 发给客户的邮件
+    /// </summary>
+    public class UCEmail : GridList
     {
+        public UCEmail()
+            : base(() => new BusinessRule { Function = "UCEmail.GetList" }.SearchList())
+        {
+        }
     }
 }

@@ -1,10 +1,16 @@
-using System;
-using System.Data;
-using System.Windows.Forms;
+using Com.KHSYS.AppCode.Common;
+using Com.KHSYS.AppCode.Notice;
 
 namespace Com.KHSYS.Forms.Notice
 {
-    public class UCNotice : UserControl
+    /// <summary>
+    /// 通知列表
+    /// </summary>
+    public class UCNotice : GridList
     {
+        public UCNotice()
+            : base(() => new NoticeService().GetNoticeList(""))
+        {
+        }
     }
 }

@@ -1,10 +1,15 @@
-using System;
-using System.Data;
-using System.Windows.Forms;
+using System.Collections.Generic;
 
 namespace Com.KHSYS.Forms.Params
 {
-    public class FormBase : Form
+    /// <summary>
+    /// 基本设置: sysparam 中 ptype 为 'base' 的行
+    /// </summary>
+    public class FormBase : FormParamGrid
     {
+        public FormBase()
+            : base("基本设置", "sysparam", "where ptype = @ptype", new Dictionary<string, object> { { "ptype", "base" } })
+        {
+        }
     }
 }

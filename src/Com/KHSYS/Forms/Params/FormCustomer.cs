@@ -1,10 +1,15 @@
-using System;
-using System.Data;
-using System.Windows.Forms;
+using System.Collections.Generic;
 
 namespace Com.KHSYS.Forms.Params
 {
-    public class FormCustomer : Form
+    /// <summary>
+    /// 客户设置: sysparam 中 ptype 为 'customer' 的行
+    /// </summary>
+    public class FormCustomer : FormParamGrid
     {
+        public FormCustomer()
+            : base("客户设置", "sysparam", "where ptype = @ptype", new Dictionary<string, object> { { "ptype", "customer" } })
+        {
+        }
     }
 }

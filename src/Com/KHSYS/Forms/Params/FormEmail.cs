@@ -1,10 +1,15 @@
-using System;
-using System.Data;
-using System.Windows.Forms;
+using System.Collections.Generic;
 
 namespace Com.KHSYS.Forms.Params
 {
-    public class FormEmail : Form
+    /// <summary>
+    /// 邮件设置: sysparam 中 ptype 为 'email' 的行
+    /// </summary>
+    public class FormEmail : FormParamGrid
     {
+        public FormEmail()
+            : base("邮件设置", "sysparam", "where ptype = @ptype", new Dictionary<string, object> { { "ptype", "email" } })
+        {
+        }
     }
 }

@@ -1,10 +1,13 @@
-using System;
-using System.Data;
-using System.Windows.Forms;
-
 namespace Com.KHSYS.Forms.Params
 {
-    public class FormGroup : Form
+    /// <summary>
+    /// 组别设置: wj_usergroup 的组别代码与名称 (名称即账户显示的组别)
+    /// </summary>
+    public class FormGroup : FormParamGrid
     {
+        public FormGroup()
+            : base("组别设置", "wj_usergroup", "order by tid", null)
+        {
+        }
     }
 }

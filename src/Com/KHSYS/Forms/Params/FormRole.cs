@@ -1,10 +1,13 @@
-using System;
-using System.Data;
-using System.Windows.Forms;
-
 namespace Com.KHSYS.Forms.Params
 {
-    public class FormRole : Form
+    /// <summary>
+    /// 角色设置: wj_userrole 的角色代码与名称 (名称即账户显示的角色)
+    /// </summary>
+    public class FormRole : FormParamGrid
     {
+        public FormRole()
+            : base("角色设置", "wj_userrole", "order by tid", null)
+        {
+        }
     }
 }

@@ -1,10 +1,15 @@
-using System;
-using System.Data;
-using System.Windows.Forms;
+using System.Collections.Generic;
 
 namespace Com.KHSYS.Forms.Params
 {
-    public class FormSal : Form
+    /// <summary>
+    /// 销售设置: sysparam 中 ptype 为 'sal' 的行
+    /// </summary>
+    public class FormSal : FormParamGrid
     {
+        public FormSal()
+            : base("销售设置", "sysparam", "where ptype = @ptype", new Dictionary<string, object> { { "ptype", "sal" } })
+        {
+        }
     }
 }

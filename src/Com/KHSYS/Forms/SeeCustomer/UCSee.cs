@@ -1,10 +1,16 @@
-using System;
-using System.Data;
-using System.Windows.Forms;
+using Com.KHSYS.AppCode.Common;
+using Com.KHSYS.AppCode.SeeCustomer;
 
 namespace Com.KHSYS.Forms.SeeCustomer
 {
-    public class UCSee : UserControl
+    /// <summary>
+    /// 回访列表
+    /// </summary>
+    public class UCSee : GridList
     {
+        public UCSee()
+            : base(() => new SeeService().GetSeeList("", 0))
+        {
+        }
     }
 }

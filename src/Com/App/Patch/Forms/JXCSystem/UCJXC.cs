@@ -1,11 +1,15 @@
-using System;
-using System.Data;
-using System.Windows.Forms;
+using ALNOVIK.AppDefine.Forms;
 
 namespace Com.App.Patch.Forms.JXCSystem
 {
-    public class UCJXC : UserControl
+    /// <summary>
+    /// 进销存列表: 当前表 (FunctionParam.CurrentUseTable) 的行, 只读; current_dbText 为标题
+    /// </summary>
+    public class UCJXC : UCList
     {
-        public string current_dbText = "";
+        public UCJXC()
+        {
+            define_viewEnable = true;
+        }
     }
 }
