@@ -132,6 +132,7 @@ namespace RaldeRa.Tests
                         home = Get<Control>(f, "tabHome").Visible;
                         f.Close();
                     });
+                Assert.That(seen.Count, Is.GreaterThanOrEqualTo(2), string.Join(" | ", seen));
                 Assert.That(seen.GetRange(0, 2), Is.EqualTo(new[] { "FormLogin", "FormIndex" }));
             }
             finally

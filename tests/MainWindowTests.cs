@@ -83,7 +83,8 @@ namespace RaldeRa.Tests
             Ui.Run(() => { f = Open("r", "16176,16190,16204,16272", "16146,16212,16242"); Pump(500); });
             try
             {
-                Assert.That(f.WindowState, Is.EqualTo(FormWindowState.Maximized));
+                // (the maximised state itself needs a window manager to show; Xvfb has none)
+                Assert.That(Field<System.Windows.Forms.Timer>(f, "timerStartup").Enabled, Is.False);
                 Assert.That(Field<Panel>(f, "panelMain").Controls[0], Is.InstanceOf<UCKHIndex>());
                 Assert.That(f.Text, Is.EqualTo(StringLookup.Get(16570)));
                 Assert.That(Field<ToolStripStatusLabel>(f, "statusCopyright").Text, Is.EqualTo(StringLookup.Get(16356) + "V1.0" + StringLookup.Get(16366)));
@@ -143,18 +144,26 @@ namespace RaldeRa.Tests
         }
 
         [Test]
-        public void NoHidesToTheTrayADoubleClickRestoresAndYesEnds()
+        public void YesEndsNoHidesToTheTrayAndADoubleClickRestores()
         {
             FormIndex f = null;
             Ui.Run(() => { f = Open("r", "", ""); Pump(300); });
-            var seen = Ui.Run(() => { f.Close(); Pump(300); }, Ui.Answer(DialogResult.No));
+            var seen = Ui.Run(() => { f.Close(); Pump(100); }, Ui.Answer(DialogResult.Yes));
             Assert.That(seen, Is.EqualTo(new[] { StringLookup.Get(17090) }));
-            Assert.That(!f.Visible && !f.ShowInTaskbar && Field<NotifyIcon>(f, "notifyIcon").Visible);
-            Call(f, "notifyIcon_MouseDoubleClick", null, null);
-            Assert.That(f.Visible && f.WindowState == FormWindowState.Maximized && !Field<NotifyIcon>(f, "notifyIcon").Visible);
-            seen = Ui.Run(() => { f.Close(); Pump(100); }, Ui.Answer(DialogResult.Yes));
-            Assert.That(seen, Has.Count.EqualTo(1));
             Assert.That(f.IsDisposed);
+            Ui.Run(() => { f = Open("r", "", ""); Pump(300); });
+            try
+            {
+                seen = Ui.Run(() => { f.Close(); Pump(300); }, Ui.Answer(DialogResult.No));
+                Assert.That(seen[0], Is.EqualTo(StringLookup.Get(17090)));
+                Assert.That(!f.Visible && !f.ShowInTaskbar && Field<NotifyIcon>(f, "notifyIcon").Visible);
+                Call(f, "notifyIcon_MouseDoubleClick", null, null);
+                Assert.That(f.Visible && f.ShowInTaskbar && !Field<NotifyIcon>(f, "notifyIcon").Visible);
+            }
+            finally
+            {
+                Close(f);
+            }
         }
 
         [Test]
@@ -178,6 +187,9 @@ namespace RaldeRa.Tests
             try
             {
                 Assert.That(Authorizate.isXYB && !Field<System.Windows.Forms.Timer>(f, "timerAuth").Enabled);
+                // the licence query (a hidden string) was sent and failed soft
+                string log = System.IO.File.ReadAllText(System.IO.Path.Combine(FunctionParam.AppPath, "log", DateTime.Now.ToString("yyyy-MM-dd") + ".log"));
+                Assert.That(log, Does.Contain(":: " + StringLookup.Get(20244)));
             }
             finally
             {

@@ -139,13 +139,18 @@ namespace RaldeRa.Tests
             Assert.That(TestDb.Scalar("select group_concat(partname, quantity order by tid) from jxc_store"), Is.EqualTo("螺丝9,垫片2"));
             Assert.That(Ui.Run(() => bar.Items["btnSetup"].PerformClick(), f => f.Close()), Is.EqualTo(new[] { "FormColumn" }));
 
-            FunctionParam.userEntity.Righttype = "";
+            FunctionParam.userEntity.Righttype = "19574";
             Call("ShowDefineModule", "jxc_store");
             list = DefineList(Shown());
-            Assert.That(list.Grid.Data.Rows.Count, Is.EqualTo(0));
+            list.Grid.CurrentCell = list.Grid.Rows[0].Cells["quantity"];
+            Assert.That(list.Grid.BeginEdit(false), Is.False);
             Assert.That(list.Grid.AllowUserToAddRows || list.Grid.AllowUserToDeleteRows, Is.False);
             bar = list.Controls.OfType<ToolStrip>().First();
             Assert.That(bar.Items["btnSave"].Available || bar.Items["btnSetup"].Available, Is.False);
+
+            FunctionParam.userEntity.Righttype = "";
+            Call("ShowDefineModule", "jxc_store");
+            Assert.That(DefineList(Shown()).Grid.Data.Rows.Count, Is.EqualTo(0));
         }
 
         [Test]
@@ -164,7 +169,6 @@ namespace RaldeRa.Tests
         public void ShowModuleKeepsTheTabTextToDefineLists()
         {
             TabControl tabs = (TabControl)typeof(FormIndex).GetField("tabModules", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(index);
-            tabs.TabPages.Add(new TabPage { Text = "库存" });
             UCJXC jxc = new UCJXC();
             Call("ShowModule", jxc, "说明");
             Assert.That(Shown(), Is.SameAs(jxc));
@@ -172,16 +176,16 @@ namespace RaldeRa.Tests
             // ShowModule hands the text over by opaque type names, which no class bears
             Assert.That(jxc.current_dbText, Is.EqualTo(""));
             Call("ShowDefineModule", "jxc_store");
-            Assert.That(((UCList)Shown()).current_dbText, Is.EqualTo("库存"));
+            Assert.That(((UCList)Shown()).current_dbText, Is.EqualTo(tabs.SelectedTab.Text).And.Not.Empty);
         }
 
         [Test]
         public void ColumnEditorSavesAndReloadsTheCachedColumns()
         {
             TestDb.Exec("insert into define_column (tablename, field, caption) values ('19960', 'cf01', '名称')");
-            CFService.dtColumn = null;
-            new CFService().GetAllFields();
-            CFService.dtColumn.Rows.Add();
+            CFService.dtColumn = new DataTable();
+            CFService.dtColumn.Columns.Add("field");
+            CFService.dtColumn.Rows.Add("stale");
             CFService.sqldata_long = "stale";
             int fields = int.Parse(TestDb.Scalar("select count(*) from define_column where tablename = 'cf_customer'"));
             var seen = Ui.Run(() => Call("menuColumn_Click", null, EventArgs.Empty), f =>
@@ -193,7 +197,7 @@ namespace RaldeRa.Tests
             Assert.That(seen, Is.EqualTo(new[] { "FormColumn" }));
             Assert.That(TestDb.Scalar("select caption from define_column where tablename = '19960'"), Is.EqualTo("客户名"));
             Assert.That(CFService.dtColumn.Rows.Count, Is.EqualTo(fields));
-            Assert.That(CFService.sqldata_long, Is.Not.EqualTo("stale"));
+            Assert.That(CFService.sqldata_long, Does.StartWith("cf00,cf01"));
         }
     }
 }

@@ -143,7 +143,7 @@ namespace RaldeRa.Tests
         [Test]
         public void AboutShowsNameVersionAndCopyright()
         {
-            TestDb.Exec("insert into sysparam (ptype, pname, pvalue) values ('16460', '16484', '2.5')");
+            TestDb.Exec("replace into sysparam (ptype, pname, pvalue) values ('16460', '16484', '2.5')");
             Menu("menuAbout_Click", f =>
             {
                 FormAboutAuthor d = (FormAboutAuthor)f;

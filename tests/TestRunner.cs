@@ -43,7 +43,7 @@ namespace RaldeRa.Tests
 
             public override bool Match(ITest test)
             {
-                return test.HasChildren || Array.Exists(names, n => test.FullName.Contains(n));
+                return !test.HasChildren && Array.Exists(names, n => test.FullName.Contains(n));
             }
 
             public override TNode AddToXml(TNode parentNode, bool recursive) { return parentNode; }

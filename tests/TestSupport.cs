@@ -103,6 +103,7 @@ namespace RaldeRa.Tests
             List<string> seen = new List<string>();
             HashSet<Form> known = new HashSet<Form>(Application.OpenForms.Cast<Form>());
             Queue<Action<Form>> queue = new Queue<Action<Form>>(handlers);
+            Exception failure = null;
             Timer timer = new Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
@@ -115,10 +116,15 @@ namespace RaldeRa.Tests
                     known.Add(f);
                     seen.Add(Describe(f));
                     Action<Form> handler = queue.Count > 0 ? queue.Dequeue() : Answer(DialogResult.Cancel);
-                    handler(f);
-                    if (f.Modal || handler == null)
+                    try
                     {
-                        continue;
+                        handler(f);
+                    }
+                    catch (Exception ex)
+                    {
+                        // A failed check inside a handler must not leave its dialog open.
+                        failure = failure ?? ex;
+                        f.Close();
                     }
                 }
             };
@@ -131,6 +137,10 @@ namespace RaldeRa.Tests
             {
                 timer.Stop();
                 timer.Dispose();
+            }
+            if (failure != null)
+            {
+                System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(failure).Throw();
             }
             return seen;
         }

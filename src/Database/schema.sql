@@ -220,9 +220,9 @@ CREATE TABLE wn_group (
 ) DEFAULT CHARSET = utf8mb4;
 INSERT INTO wn_group (wntype, groupname, groupcodes, sortno) VALUES
   (1, '客户管理', '18018,18036,18116', 1), (1, '营销服务', '18072,18092,18258', 2);
--- 主窗体启动时读取的参数 [main] (类别与名称即程序读取时的编码): version, alarm (on), clearing the
+-- 主窗体启动时读取的参数 [main] (类别与名称即程序读取时的编码): alarm (on), clearing the
 -- notices at start (off), page size
-INSERT INTO sysparam (ptype, pname, pvalue) VALUES ('16460', '16484', '1.0'), ('16594', '16618', '16702'),
+INSERT INTO sysparam (ptype, pname, pvalue) VALUES ('16594', '16618', '16702'),
   ('16708', '16732', ''), ('16918', '16934', '20');
 
 -- 邮件 [tabs]: the emails sent to a customer (seeid = cf00) by username
@@ -267,3 +267,46 @@ CREATE TABLE jxc_store (
   username VARCHAR(50) NOT NULL DEFAULT '',
   memberid VARCHAR(50) NOT NULL DEFAULT ''
 ) DEFAULT CHARSET = utf8mb4;
+
+-- 通话记录 [tel]: one call of the telephone box, as FormIndex.InsertTrecordEntity fills it:
+-- cf01 number, cf02 end time, cf03 line (1-based), cf04 start time, cf05 duration in seconds,
+-- cf06 recording (date + file name), cf07 time the caller id came, cf08 kind, cf09 area,
+-- cf10 valid call (是/否), cf11 result, cf12 customer name; datasys the direction
+DROP TABLE IF EXISTS tel_record;
+CREATE TABLE tel_record (
+  tid INT AUTO_INCREMENT PRIMARY KEY,
+  mainkey VARCHAR(50) NOT NULL DEFAULT '',
+  regdate VARCHAR(20) NOT NULL DEFAULT '',
+  memberid VARCHAR(50) NOT NULL DEFAULT '',
+  vtable VARCHAR(50) NOT NULL DEFAULT '',
+  username VARCHAR(50) NOT NULL DEFAULT '',
+  datasys VARCHAR(20) NOT NULL DEFAULT '',
+  usergroup VARCHAR(50) NOT NULL DEFAULT '',
+  cf01 VARCHAR(50) NOT NULL DEFAULT '',
+  cf02 VARCHAR(20) NOT NULL DEFAULT '',
+  cf03 VARCHAR(10) NOT NULL DEFAULT '',
+  cf04 VARCHAR(20) NOT NULL DEFAULT '',
+  cf05 VARCHAR(20) NOT NULL DEFAULT '',
+  cf06 VARCHAR(300) NOT NULL DEFAULT '',
+  cf07 VARCHAR(20) NOT NULL DEFAULT '',
+  cf08 VARCHAR(50) NOT NULL DEFAULT '',
+  cf09 VARCHAR(50) NOT NULL DEFAULT '',
+  cf10 VARCHAR(10) NOT NULL DEFAULT '',
+  cf11 VARCHAR(500) NOT NULL DEFAULT '',
+  cf12 VARCHAR(100) NOT NULL DEFAULT ''
+) DEFAULT CHARSET = utf8mb4;
+
+-- 号码归属地 [tel]: prefix = the first 7 digits of a mobile number or a landline's area code
+DROP TABLE IF EXISTS mobile_area;
+CREATE TABLE mobile_area (
+  tid INT AUTO_INCREMENT PRIMARY KEY,
+  prefix VARCHAR(20) NOT NULL DEFAULT '',
+  area VARCHAR(50) NOT NULL DEFAULT '',
+  KEY ix_prefix (prefix)
+) DEFAULT CHARSET = utf8mb4;
+INSERT INTO mobile_area (prefix, area) VALUES
+  ('010', '北京'), ('021', '上海'), ('020', '广东广州'), ('0755', '广东深圳'), ('0571', '浙江杭州'),
+  ('1380013', '北京'), ('1391700', '上海'), ('1350276', '广东深圳'), ('1865710', '浙江杭州');
+-- [sms] 下次回访日期: the follow-up date AlarmService.CreateAlertNotice reads (kh_see is home's;
+-- a column of its own there would replace this line)
+ALTER TABLE kh_see ADD COLUMN IF NOT EXISTS nextdate DATETIME NULL;

@@ -41,7 +41,12 @@ namespace ALNOVIK.AppDefine.Forms
             }
             dt.AcceptChanges();
             Data = dt;
+            // Mono sizes the columns while binding them one by one, which fails with the new row
+            // shown: bind unsized, then size
+            DataGridViewAutoSizeColumnsMode mode = AutoSizeColumnsMode;
+            AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.None;
             DataSource = dt;
+            AutoSizeColumnsMode = mode;
             if (Columns.Count > 0)
             {
                 Columns[0].ReadOnly = true;
