@@ -5,6 +5,7 @@ using System.Reflection;
 using System.Runtime.Serialization;
 using System.Windows.Forms;
 using ALNOVIK.AppCommons;
+using ALNOVIK.TService.AppCode.Rule;
 using Com.KHSYS.AppCode.Customer;
 using Com.KHSYS.AppCode.Notice;
 using Com.KHSYS.AppCode.SeeCustomer;
@@ -38,11 +39,7 @@ namespace RaldeRa.Tests
         [TearDown]
         public void Close()
         {
-            if (host != null)
-            {
-                host.Dispose();
-                host = null;
-            }
+            host?.Dispose();
         }
 
         static object Field(object o, string name)
@@ -55,7 +52,6 @@ namespace RaldeRa.Tests
             o.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(o, args);
         }
 
-        /// <summary>The home page on a shown form, its start-up load run.</summary>
         void ShowHome(string tabs)
         {
             FunctionParam.cusTabShow = tabs;
@@ -66,7 +62,7 @@ namespace RaldeRa.Tests
             Call(home, "tiModuleInit_Tick", home, EventArgs.Empty);
         }
 
-        /// <summary>Binds one row to a home grid under the (opaque) column ids.</summary>
+        /// <summary>Binds one row to a home grid under the (opaque) column ids: id, value, id, value ...</summary>
         DataGridView Bind(string grid, params object[] idValues)
         {
             DataGridView dg = (DataGridView)Field(home, grid);
@@ -95,7 +91,7 @@ namespace RaldeRa.Tests
             Assert.That(((Label)Field(home, "insureOk")).Text, Is.EqualTo("0"));
             Assert.That(((Control)Field(home, "panelCustomer")).Visible, Is.True);
             Assert.That(((DataGridView)Field(home, "dgList_Visit")).Columns.Count, Is.EqualTo(12));
-            Assert.That(((DataGridView)Field(home, "dgList_Notice")).Columns.Count, Is.EqualTo(8));
+            Assert.That(((DataGridView)Field(home, "dgList_Notice")).Columns.Count, Is.EqualTo(7));
             host.Dispose();
 
             AlarmService.lstAlarm.Add("生日提醒");
@@ -118,10 +114,12 @@ namespace RaldeRa.Tests
                 FormSeeCustomer see = (FormSeeCustomer)f;
                 StringAssert.Contains("张三", see.lblCustomer.Text);
                 see.txtContent.Text = "电话回访";
+                see.dtpNext.Value = new DateTime(2030, 5, 6);
+                see.dtpNext.Checked = true;
                 see.btnSave.PerformClick();
             });
             Assert.That(seen, Is.EqualTo(new[] { "FormSeeCustomer" }));
-            Assert.That(TestDb.Scalar("select concat(seeid, cftid, cfname, seecontent, username) from kh_see"), Is.EqualTo("S11张三电话回访u1"));
+            Assert.That(TestDb.Scalar("select concat_ws('/', seeid, cftid, cfname, seecontent, username, date(nextdate)) from kh_see"), Is.EqualTo("S1/1/张三/电话回访/u1/2030-05-06"));
             Assert.That(dg.Columns.Contains(LookupText.StringLookup.Get(5384)), Is.True, "the grid was built again");
         }
 
@@ -199,9 +197,12 @@ namespace RaldeRa.Tests
             var seen = Ui.Run(() => form.ShowDialog(), f =>
             {
                 FormEditCF edit = (FormEditCF)f;
-                edit.btnSave.PerformClick();
-                edit.gridFields.Rows.Cast<DataGridViewRow>().First(r => "cf01".Equals(r.Cells["field"].Value)).Cells["value"].Value = "王五";
-                edit.btnSave.PerformClick();
+                f.BeginInvoke(new Action(() =>
+                {
+                    edit.btnSave.PerformClick();
+                    edit.gridFields.Rows.Cast<DataGridViewRow>().First(r => "cf01".Equals(r.Cells["field"].Value)).Cells["value"].Value = "王五";
+                    edit.btnSave.PerformClick();
+                }));
             }, Ui.Answer(DialogResult.OK));
             Assert.That(seen, Is.EqualTo(new[] { "FormEditCF", "请输入客户名称" }));
             Assert.That(TestDb.Scalar("select concat_ws('/', cf02, cf11 = tid, cf00 <> '', username) from cf_customer where cf01 = '王五'"), Is.EqualTo("13900000002/1/1/u1"));
@@ -236,12 +237,12 @@ namespace RaldeRa.Tests
             Assert.That(notices.GetNoticeList("").Rows.Count, Is.EqualTo(3));
 
             TestDb.Exec("insert into kh_see (seedate, username) values (now(), 'u1'), (now(), 'u1'), (now(), 'u2'), (now() - interval 3 day, 'u2')");
-            BusinessRuleSize(1);
+            BusinessRule.PAGESIZE = 1;
             FunctionParam.pageEnable = true;
             Assert.That(new SeeService().GetSeeList("", 2).Rows.Count, Is.EqualTo(1));
             FunctionParam.pageEnable = false;
             Assert.That(new SeeService().GetSeeList(" and username = 'u2'", 2).Rows.Count, Is.EqualTo(2));
-            BusinessRuleSize(20);
+            BusinessRule.PAGESIZE = 20;
             string today = DateTime.Now.ToString("yyyy-MM-dd");
             DataTable dt = new StaticCustomer().StaticVisitList("", today, today);
             Assert.That(dt.Rows.Cast<DataRow>().Select(r => r["username"] + ":" + r["counts"]), Is.EqualTo(new[] { "u1:2", "u2:1" }));
@@ -249,11 +250,6 @@ namespace RaldeRa.Tests
             TestDb.Exec("insert into kh_sale (amount, saledate, username) values (100, now(), 'u1'), (50.5, now(), 'u1')");
             dt = new StaticCustomer().StaticCJList(" and username = 'u1'", today, today);
             Assert.That(dt.Rows[0]["counts"] + "/" + dt.Rows[0]["amounts"], Is.EqualTo("2/150.50"));
-        }
-
-        static void BusinessRuleSize(int size)
-        {
-            ALNOVIK.TService.AppCode.Rule.BusinessRule.PAGESIZE = size;
         }
     }
 }

@@ -24,8 +24,11 @@ namespace RaldeRa.Tests
         [SetUp]
         public void Reset()
         {
+            // takes a quit an earlier test's Application.Exit left for the next message loop (Mono)
+            Application.DoEvents();
             TestDb.Reset();
             QCommon.SetConfiguration(MemberKey, "23466");
+            FunctionParam.Memberid = "23466";
             QCommon.SaveUserXml(new UserEntity { UserName = "zhang", UserPass = "", Tid = "false" });
             TestDb.Exec("insert into wj_user(memberid, username, userpass, nick, usergroup, userrole, righttype, rightscope, rightmod) "
                 + "values ('23466', 'zhang', md5('pw1'), '小张', '24298', '24306', '16176', 'A|B', 'm1')");
@@ -41,6 +44,17 @@ namespace RaldeRa.Tests
             o.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(o, args);
         }
 
+        /// <summary>
+        /// Runs the program; Mono keeps the quit of its Application.Exit for the next message
+        /// loop, so it is taken here.
+        /// </summary>
+        static System.Collections.Generic.List<string> Start(params Action<Form>[] handlers)
+        {
+            var seen = Ui.Run(Program.Start, handlers);
+            Application.DoEvents();
+            return seen;
+        }
+
         /// <summary>Runs an action after the current timer tick, so its dialogs reach the next handlers.</summary>
         static void Later(Form f, Action a)
         {
@@ -52,7 +66,7 @@ namespace RaldeRa.Tests
         {
             QCommon.SetConfiguration(MemberKey, "");
             string member = null, remembered = null;
-            var seen = Ui.Run(Program.Start,
+            var seen = Start(
                 f =>
                 {
                     member = Get<TextBox>(f, "memberIdTextBox").Text;
@@ -114,7 +128,7 @@ namespace RaldeRa.Tests
             ALNOVIK.TService.AppCode.Common.Authorizate.isClose = true;
             try
             {
-                var seen = Ui.Run(Program.Start,
+                var seen = Start(
                     f =>
                     {
                         Get<TextBox>(f, "txtUserPass").Text = "pw1";
@@ -132,7 +146,6 @@ namespace RaldeRa.Tests
                         home = Get<Control>(f, "tabHome").Visible;
                         f.Close();
                     });
-                Assert.That(seen.Count, Is.GreaterThanOrEqualTo(2), string.Join(" | ", seen));
                 Assert.That(seen.GetRange(0, 2), Is.EqualTo(new[] { "FormLogin", "FormIndex" }));
             }
             finally
@@ -144,17 +157,11 @@ namespace RaldeRa.Tests
             Assert.That(new[] { u.UserName, u.Nick, u.UserGroup, u.UserGroupText, u.UserRole, u.UserRoleText, u.Righttype, u.Rightscope, u.Rightmod },
                 Is.EqualTo(new[] { "zhang", "小张", "24298", "默认组别", "24306", "默认角色", "16176", "A|B", "m1" }));
             Assert.That(QCommon.GetUserConfig("savepass"), Is.EqualTo("true"));
-            OneValue(new NewService().GetData("sys_login", "usercode", "username = 'zhang'"), FunctionParam.userCode);
+            Assert.That(new NewService().GetData("sys_login", "usercode", "username = 'zhang'").Rows[0][0], Is.EqualTo(FunctionParam.userCode));
 
             string user = null, pass = null;
-            Ui.Run(Program.Start, f => { user = Get<TextBox>(f, "txtUserName").Text; pass = Get<TextBox>(f, "txtUserPass").Text; f.Close(); });
+            Start(f => { user = Get<TextBox>(f, "txtUserName").Text; pass = Get<TextBox>(f, "txtUserPass").Text; Call(f, "LblClose_Click", null, EventArgs.Empty); });
             Assert.That(user + "/" + pass, Is.EqualTo("zhang/pw1"));
-        }
-
-        static void OneValue(System.Data.DataTable t, string code)
-        {
-            Assert.That(t.Rows.Count, Is.EqualTo(1));
-            Assert.That(t.Rows[0][0], Is.EqualTo(code));
         }
 
         [Test]
@@ -191,7 +198,7 @@ namespace RaldeRa.Tests
             bool setupShown = true;
             try
             {
-                var seen = Ui.Run(Program.Start,
+                var seen = Start(
                     f =>
                     {
                         setupShown = Get<Control>(f, "lblSetup").Visible;

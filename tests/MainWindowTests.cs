@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using System.IO;
 using System.Linq;
 using System.Net;
 using System.Reflection;
@@ -10,6 +11,7 @@ using ALNOVIK.AppCommons;
 using ALNOVIK.AppCommons.Common;
 using ALNOVIK.TService.AppCode.Common;
 using ALNOVIK.WinUI.Forms;
+using Com.KHSYS.AppCode.SysParam;
 using LookupText;
 using NUnit.Framework;
 using RaldeRa.Forms;
@@ -71,13 +73,10 @@ namespace RaldeRa.Tests
                 .Where(i => i.Available).Select(i => i.Text).ToArray();
         }
 
-        static string MenuText(FormIndex f, string name)
-        {
-            return Field<ToolStripMenuItem>(f, name).Text;
-        }
+        static string MenuText(FormIndex f, string name) => Field<ToolStripMenuItem>(f, name).Text;
 
         [Test]
-        public void OpensMaximisedOnTheHomePageWithGroupButtonsAndStatus()
+        public void OpensOnTheHomePageWithGroupButtonsAndStatus()
         {
             FormIndex f = null;
             Ui.Run(() => { f = Open("r", "16176,16190,16204,16272", "16146,16212,16242"); Pump(500); });
@@ -144,6 +143,17 @@ namespace RaldeRa.Tests
         }
 
         [Test]
+        public void BaseSettingsGiveTheFeatureCodesAndTheUserGroupsAreLoaded()
+        {
+            TestDb.Exec("update sysparam set pvalue = '16146,17020' where pname = 'cusTabShow'");
+            new SysParamService().GetParamList(ParamEnum.Param_Base);
+            SysService.InitUserGroup();
+            Assert.That(FunctionParam.cusTabShow, Is.EqualTo("16146,17020"));
+            Assert.That(SysService.dtUserGroup.Rows[0]["groupcode"], Is.EqualTo("24298"));
+            Assert.That(new SysParamService().GetParamInfo("16594", "nothing"), Is.EqualTo(""));
+        }
+
+        [Test]
         public void YesEndsNoHidesToTheTrayAndADoubleClickRestores()
         {
             FormIndex f = null;
@@ -188,7 +198,7 @@ namespace RaldeRa.Tests
             {
                 Assert.That(Authorizate.isXYB && !Field<System.Windows.Forms.Timer>(f, "timerAuth").Enabled);
                 // the licence query (a hidden string) was sent and failed soft
-                string log = System.IO.File.ReadAllText(System.IO.Path.Combine(FunctionParam.AppPath, "log", DateTime.Now.ToString("yyyy-MM-dd") + ".log"));
+                string log = File.ReadAllText(Path.Combine(FunctionParam.AppPath, "log", DateTime.Now.ToString("yyyy-MM-dd") + ".log"));
                 Assert.That(log, Does.Contain(":: " + StringLookup.Get(20244)));
             }
             finally

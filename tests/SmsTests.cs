@@ -102,16 +102,16 @@ namespace RaldeRa.Tests
         public void SettingsMenuSavesTheAccountTheSenderUsesAndTheListShowsTheMessage()
         {
             TestDb.Exec("insert into sms_send (mobile, content, regdate) values ('13800138000', '你好', now())");
-            RaldeRa.Forms.FormIndex index = new RaldeRa.Forms.FormIndex();
+            object index = System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(RaldeRa.Forms.FormIndex));
             MethodInfo click = typeof(RaldeRa.Forms.FormIndex).GetMethod("menuSmsSet_Click", BindingFlags.Instance | BindingFlags.NonPublic);
-            Ui.Run(() => click.Invoke(index, new object[] { null, EventArgs.Empty }), f =>
+            var seen = Ui.Run(() => click.Invoke(index, new object[] { null, EventArgs.Empty }), f =>
             {
                 FormSmsSet set = (FormSmsSet)f;
                 set.grid.Data.Select("pname = 'account'")[0]["pvalue"] = "acc2";
-                set.btnSave.PerformClick();
-                f.Close();
+                // clicked from the window's own loop: the tick that runs this handler does not come again
+                set.BeginInvoke((MethodInvoker)(() => { set.btnSave.PerformClick(); set.Close(); }));
             }, Ui.Answer(DialogResult.OK));
-            index.Dispose();
+            Assert.That(seen, Is.EqualTo(new[] { "FormSmsSet", "已保存 1 条" }));
             Assert.That(SendPass(), Is.EqualTo(1));
             StringAssert.Contains("\tacc2\t13800138000\t你好", File.ReadAllText(SmsGateway.SmsClient.OutboxPath));
             UCSms list = new UCSms();

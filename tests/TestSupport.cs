@@ -101,12 +101,25 @@ namespace RaldeRa.Tests
         public static List<string> Run(Action action, params Action<Form>[] handlers)
         {
             List<string> seen = new List<string>();
-            HashSet<Form> known = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+            HashSet<Form> before = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+            HashSet<Form> known = new HashSet<Form>(before);
+            DateTime deadline = DateTime.Now.AddSeconds(60);
             Queue<Action<Form>> queue = new Queue<Action<Form>>(handlers);
             Exception failure = null;
             Timer timer = new Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
+                if (DateTime.Now > deadline)
+                {
+                    // Whatever still waits on a window after a minute is closed, so a test fails
+                    // instead of hanging.
+                    failure = failure ?? new TimeoutException("windows left open: " + string.Join(", ", seen));
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => !before.Contains(f)).ToList())
+                    {
+                        f.Close();
+                    }
+                    return;
+                }
                 foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
                 {
                     if (!f.Visible || known.Contains(f))
@@ -116,16 +129,22 @@ namespace RaldeRa.Tests
                     known.Add(f);
                     seen.Add(Describe(f));
                     Action<Form> handler = queue.Count > 0 ? queue.Dequeue() : Answer(DialogResult.Cancel);
-                    try
+                    Form form = f;
+                    // Posted, not run in the tick: Mono fires no tick while one runs, so a handler
+                    // that opens another dialog would wait for it forever.
+                    form.BeginInvoke(new Action(() =>
                     {
-                        handler(f);
-                    }
-                    catch (Exception ex)
-                    {
-                        // A failed check inside a handler must not leave its dialog open.
-                        failure = failure ?? ex;
-                        f.Close();
-                    }
+                        try
+                        {
+                            handler(form);
+                        }
+                        catch (Exception ex)
+                        {
+                            // A failed check inside a handler must not leave its dialog open.
+                            failure = failure ?? ex;
+                            form.Close();
+                        }
+                    }));
                 }
             };
             timer.Start();
@@ -137,6 +156,9 @@ namespace RaldeRa.Tests
             {
                 timer.Stop();
                 timer.Dispose();
+                // A window that called Application.Exit leaves a quit pending on Mono, which would
+                // end the next test's first dialog unseen.
+                Application.DoEvents();
             }
             if (failure != null)
             {

@@ -79,7 +79,7 @@ namespace RaldeRa.AppCode.User
         public DataTable SearchUserList_ByGroup()
         {
             this.Function = "UserService.SearchUserList_ByGroup";
-            string sqlPart = "where memberid='" + FunctionParam.Memberid + "' and (Deleted='false' or Deleted is null or Deleted='') ";
+            string sqlPart = "memberid='" + FunctionParam.Memberid + "' and (Deleted='false' or Deleted is null or Deleted='') ";
             if (FunctionParam.userEntity.UserRole.Equals("sys"))
             {
 

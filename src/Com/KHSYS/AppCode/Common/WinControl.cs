@@ -18,7 +18,6 @@ namespace Com.KHSYS.AppCode.Common
             grid.AllowUserToDeleteRows = false;
             grid.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             grid.MultiSelect = false;
-            grid.BackgroundColor = Color.White;
             grid.AlternatingRowsDefaultCellStyle.BackColor = Color.AliceBlue;
             grid.RowHeadersWidth = 40;
         }

@@ -27,9 +27,9 @@ namespace Com.KHSYS.AppCode.SeeCustomer
         }
 
         /// <summary>
-        /// 记录当前用户对客户 seeid 的一次回访; 成功时返回 true
+        /// 记录当前用户对客户 seeid 的一次回访, nextdate 为下次回访日期 (没有时为 null); 成功时返回 true
         /// </summary>
-        public bool AddSee(string seeid, string cftid, string cfname, string seecontent)
+        public bool AddSee(string seeid, string cftid, string cfname, string seecontent, string nextdate)
         {
             this.Function = "SeeService.AddSee";
             this.JsonData = this.ObjectToJson(new Dictionary<string, string>
@@ -38,6 +38,7 @@ namespace Com.KHSYS.AppCode.SeeCustomer
                 { "cftid", cftid },
                 { "cfname", cfname },
                 { "seecontent", seecontent },
+                { "nextdate", nextdate },
                 { "username", FunctionParam.UserName },
                 { "memberid", FunctionParam.Memberid }
             });

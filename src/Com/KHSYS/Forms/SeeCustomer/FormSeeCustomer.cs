@@ -13,6 +13,7 @@ namespace Com.KHSYS.Forms.SeeCustomer
     {
         internal Label lblCustomer = new Label();
         internal TextBox txtContent = new TextBox();
+        internal DateTimePicker dtpNext = new DateTimePicker();
         internal Button btnSave = new Button();
 
         public FormSeeCustomer()
@@ -23,11 +24,17 @@ namespace Com.KHSYS.Forms.SeeCustomer
             this.lblCustomer.Dock = DockStyle.Top;
             this.txtContent.Multiline = true;
             this.txtContent.Dock = DockStyle.Fill;
+            // 勾选时记下下次回访日期, 到那天生成回访提醒
+            this.dtpNext.ShowCheckBox = true;
+            this.dtpNext.Checked = false;
+            this.dtpNext.Format = DateTimePickerFormat.Short;
+            this.dtpNext.Dock = DockStyle.Bottom;
             this.btnSave.Text = "保存";
             this.btnSave.Dock = DockStyle.Bottom;
             this.btnSave.Click += new EventHandler(this.btnSave_Click);
             this.Controls.Add(this.txtContent);
             this.Controls.Add(this.lblCustomer);
+            this.Controls.Add(this.dtpNext);
             this.Controls.Add(this.btnSave);
             this.Load += new EventHandler(this.FormSeeCustomer_Load);
         }
@@ -48,7 +55,8 @@ namespace Com.KHSYS.Forms.SeeCustomer
             DataRow row = new CFService().GetCustomerBySeeid(CFService.cf_seeid);
             string cftid = row == null ? CFService.cf_tid : row["cf11"].ToString();
             string cfname = row == null ? "" : row["cf01"].ToString();
-            if (new SeeService().AddSee(CFService.cf_seeid, cftid, cfname, this.txtContent.Text.Trim()))
+            string nextdate = this.dtpNext.Checked ? this.dtpNext.Value.ToString("yyyy-MM-dd") : null;
+            if (new SeeService().AddSee(CFService.cf_seeid, cftid, cfname, this.txtContent.Text.Trim(), nextdate))
             {
                 this.DialogResult = DialogResult.OK;
             }
