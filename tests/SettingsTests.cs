@@ -43,6 +43,25 @@ namespace RaldeRa.Tests
 
         static Action<Form> Ok = Ui.Answer(DialogResult.OK);
 
+        /// <summary>
+        /// Runs the steps (a button is clicked) from the dialog's own loop, then closes it, so the
+        /// messages they show reach the next handlers.
+        /// </summary>
+        static void Later(Form f, params Action[] steps)
+        {
+            f.BeginInvoke(new Action(() =>
+            {
+                foreach (Action step in steps)
+                {
+                    step();
+                }
+                if (!f.IsDisposed)
+                {
+                    f.Close();
+                }
+            }));
+        }
+
         [TestCase("menuBase_Click", "base")]
         [TestCase("menuCustomerParam_Click", "customer")]
         [TestCase("menuSal_Click", "sal")]
@@ -59,8 +78,7 @@ namespace RaldeRa.Tests
                 row["pvalue"] = "v1";
                 d.grid.Data.Rows.Add(row);
                 d.grid.Data.Rows[0]["pvalue"] = "changed";
-                d.btnSave.PerformClick();
-                f.Close();
+                Later(f, d.btnSave.PerformClick);
             }, Ok);
             Assert.That(seen[1], Is.EqualTo("已保存 2 条"));
             Assert.That(TestDb.Scalar("select pvalue from sysparam where ptype = '" + ptype + "' and pname = 'k1'"), Is.EqualTo("v1"));
@@ -75,8 +93,7 @@ namespace RaldeRa.Tests
             {
                 FormParamGrid d = (FormParamGrid)f;
                 d.grid.Data.Rows[0][column] = "销售部";
-                d.btnSave.PerformClick();
-                f.Close();
+                Later(f, d.btnSave.PerformClick);
             }, Ok);
             DataTable dt = new UserManageService().SearchUserManage("username = 'u1'");
             Assert.That(dt.Rows[0][shown], Is.EqualTo("销售部"));
@@ -90,13 +107,9 @@ namespace RaldeRa.Tests
                 FormMyAcc d = (FormMyAcc)f;
                 Assert.That(d.txtNick.Text, Is.EqualTo("Tom"));
                 d.txtNick.Text = "Jerry";
-                d.btnSave.PerformClick();
                 d.txtPass.Text = "abc";
                 d.txtPass2.Text = "abd";
-                d.btnPass.PerformClick();
-                d.txtPass2.Text = "abc";
-                d.btnPass.PerformClick();
-                f.Close();
+                Later(f, d.btnSave.PerformClick, d.btnPass.PerformClick, () => d.txtPass2.Text = "abc", d.btnPass.PerformClick);
             }, Ok, Ok, Ok);
             Assert.That(seen, Is.EqualTo(new[] { "FormMyAcc", "修改成功！", "两次输入的密码不一致", "修改成功！" }));
             Assert.That(TestDb.Scalar("select concat(nick, ' ', userpass) from wj_user where username = 'u1'"), Is.EqualTo("Jerry " + MD5.HashString("abc")));
@@ -105,17 +118,14 @@ namespace RaldeRa.Tests
         [Test]
         public void UserMenuRefusesEmptyNameAndAddsHashed()
         {
+            int rows = 0;
             var seen = Menu("menuUser_Click", f =>
             {
                 FormUser d = (FormUser)f;
                 d.txtUserName.Text = " ";
-                d.btnAdd.PerformClick();
-                d.txtUserName.Text = "u2";
-                d.txtPass.Text = "pw";
-                d.btnAdd.PerformClick();
-                Assert.That(d.grid.Rows.Count, Is.EqualTo(2));
-                f.Close();
+                Later(f, d.btnAdd.PerformClick, () => { d.txtUserName.Text = "u2"; d.txtPass.Text = "pw"; }, d.btnAdd.PerformClick, () => rows = d.grid.Rows.Count);
             }, Ok, Ok);
+            Assert.That(rows, Is.EqualTo(2));
             Assert.That(seen, Is.EqualTo(new[] { "FormUser", "请输入账户名", "新增成功！" }));
             Assert.That(TestDb.Scalar("select concat(memberid, ' ', userpass, ' ', usergroup) from wj_user where username = 'u2'"), Is.EqualTo("m1 " + MD5.HashString("pw") + " 24298"));
         }
@@ -123,19 +133,16 @@ namespace RaldeRa.Tests
         [Test]
         public void UserMenuEditsResetsAndDeletes()
         {
+            string edited = null, pass = null;
             var seen = Menu("menuUser_Click", f =>
             {
                 FormUser d = (FormUser)f;
                 d.grid.CurrentCell = d.grid.Rows[0].Cells["username"];
                 d.txtRighttype.Text = "16176,16190";
-                d.btnEdit.PerformClick();
-                Assert.That(TestDb.Scalar("select righttype from wj_user where username = 'u1'"), Is.EqualTo("16176,16190"));
-                d.btnReset.PerformClick();
-                Assert.That(TestDb.Scalar("select userpass from wj_user where username = 'u1'"), Is.EqualTo(MD5.HashString("12345678")));
-                d.grid.CurrentCell = d.grid.Rows[0].Cells["username"];
-                d.btnDelete.PerformClick();
-                f.Close();
+                Later(f, d.btnEdit.PerformClick, () => edited = TestDb.Scalar("select righttype from wj_user"), d.btnReset.PerformClick,
+                    () => pass = TestDb.Scalar("select userpass from wj_user"), () => d.grid.CurrentCell = d.grid.Rows[0].Cells["username"], d.btnDelete.PerformClick);
             }, Ok, Ok, Ui.Answer(DialogResult.Yes));
+            Assert.That(edited + " " + pass, Is.EqualTo("16176,16190 " + MD5.HashString("12345678")));
             Assert.That(seen, Is.EqualTo(new[] { "FormUser", "修改成功！", "密码已重置为 12345678", "确定删除账户 u1 吗?" }));
             Assert.That(TestDb.Scalar("select count(*) from wj_user"), Is.EqualTo("0"));
         }
@@ -160,10 +167,8 @@ namespace RaldeRa.Tests
             var seen = Menu("menuAddPart_Click", f =>
             {
                 FormAddPart d = (FormAddPart)f;
-                d.btnSave.PerformClick();
-                d.txtPartName.Text = "滤芯";
                 d.txtPrice.Text = "12.5";
-                d.btnSave.PerformClick();
+                Later(f, d.btnSave.PerformClick, () => d.txtPartName.Text = "滤芯", d.btnSave.PerformClick);
             }, Ok, Ok);
             Assert.That(seen, Is.EqualTo(new[] { "FormAddPart", "请输入配件名称", "保存成功！" }));
             Assert.That(TestDb.Scalar("select concat(partname, ' ', price, ' ', memberid) from jxc_part"), Is.EqualTo("滤芯 12.5 m1"));
@@ -177,8 +182,7 @@ namespace RaldeRa.Tests
             {
                 FormPrintTemplete d = (FormPrintTemplete)f;
                 d.txtFooter.Text = "谢谢惠顾";
-                d.btnSave.PerformClick();
-                f.Close();
+                Later(f, d.btnSave.PerformClick);
             }, Ok);
             Assert.That(TestDb.Scalar("select footer from print_template where receipt = '19978'"), Is.EqualTo("谢谢惠顾"));
             Menu("menuPrintTemplate_Click", f =>

@@ -40,6 +40,16 @@ namespace ALNOVIK.AppDefine.Forms
                 return false;
             }
             dt.AcceptChanges();
+            // The table's own rules (auto-increment key, NOT NULL with defaults) stay with the
+            // database: a new row may leave any cell empty
+            dt.PrimaryKey = null;
+            dt.Constraints.Clear();
+            foreach (DataColumn column in dt.Columns)
+            {
+                column.AllowDBNull = true;
+                column.AutoIncrement = false;
+                column.ReadOnly = false;
+            }
             Data = dt;
             // Mono sizes the columns while binding them one by one, which fails with the new row
             // shown: bind unsized, then size

@@ -17,7 +17,7 @@ namespace ALNOVIK.AppDefine.Forms
         public string current_dbText = "";
         public bool define_viewEnable, define_addEnable, define_editEnable, define_delEnable, define_impoutEnable, define_expInEnable, define_printEnable, define_setupEnable, define_setupListEnable;
         public string define_editCode = "", define_delCode = "";
-        protected TableGrid grid = new TableGrid();
+        TableGrid grid = new TableGrid();
         ToolStrip toolBar = new ToolStrip();
         ToolStripLabel labTitle = new ToolStripLabel();
         ToolStripButton btnSave = new ToolStripButton("保存");
@@ -99,12 +99,18 @@ namespace ALNOVIK.AppDefine.Forms
         /// <summary>删除选中的行 (保存时写回)</summary>
         private void btnDelete_Click(object sender, EventArgs e)
         {
+            List<DataRow> rows = new List<DataRow>();
             foreach (DataGridViewRow row in grid.SelectedRows)
             {
-                if (!row.IsNewRow)
+                DataRowView view = row.DataBoundItem as DataRowView;
+                if (view != null && view.Row.RowState != DataRowState.Detached)
                 {
-                    grid.Rows.Remove(row);
+                    rows.Add(view.Row);
                 }
+            }
+            foreach (DataRow row in rows)
+            {
+                row.Delete();
             }
         }
 
