@@ -62,7 +62,7 @@ CREATE TABLE sys_login (
 DROP PROCEDURE IF EXISTS proAddSys;
 CREATE PROCEDURE proAddSys(IN p_code VARCHAR(50), IN p_user VARCHAR(50)) REPLACE INTO sys_login (username, usercode, logintime) VALUES (p_user, p_code, NOW());
 
--- 短信队列 [sms]: stat 'wait' until the gateway takes the message, then 'sent' with its senddate;
+-- 短信队列: stat 'wait' until the gateway takes the message, then 'sent' with its senddate;
 -- kind 'birthday' for the automatic birthday messages (mainkey = the customer's cf00)
 DROP TABLE IF EXISTS sms_send;
 CREATE TABLE sms_send (
@@ -77,17 +77,16 @@ CREATE TABLE sms_send (
   regdate DATETIME NULL
 ) DEFAULT CHARSET = utf8mb4;
 -- 短信设置: the gateway's address, the account on it, the birthday greeting
-DELETE FROM sysparam WHERE ptype = 'sms';
 INSERT INTO sysparam (ptype, pname, pvalue) VALUES ('sms', 'gateway', 'http://127.0.0.1:8860/sms'), ('sms', 'account', 'demo'), ('sms', 'birthday', '祝您生日快乐，万事如意！');
 
--- 设置 [settings]: the plain settings of each kind (ptype 'base', 'customer', 'sal', 'email');
+-- 设置: the plain settings of each kind (ptype 'base', 'customer', 'sal', 'email');
 -- weburl is the address FormWeb shows
 INSERT INTO sysparam (ptype, pname, pvalue) VALUES ('base', 'weburl', 'http://127.0.0.1/'), ('base', 'company', '我的公司');
 INSERT INTO sysparam (ptype, pname, pvalue) VALUES ('customer', 'custype', '普通客户,重要客户,VIP客户'), ('customer', 'cussource', '电话,网络,介绍');
 INSERT INTO sysparam (ptype, pname, pvalue) VALUES ('sal', 'saltype', '现金,转账'), ('sal', 'salunit', '件,套,台');
 INSERT INTO sysparam (ptype, pname, pvalue) VALUES ('email', 'smtpserver', '127.0.0.1'), ('email', 'smtpport', '25'), ('email', 'mailfrom', '');
 
--- 配件 [settings]: the parts FormAddPart adds
+-- 配件: the parts FormAddPart adds
 DROP TABLE IF EXISTS jxc_part;
 CREATE TABLE jxc_part (
   tid INT AUTO_INCREMENT PRIMARY KEY,
@@ -102,7 +101,7 @@ CREATE TABLE jxc_part (
   regdate DATETIME NULL
 ) DEFAULT CHARSET = utf8mb4;
 
--- 打印模板 [settings]: one template a receipt (its header and footer text)
+-- 打印模板: one template a receipt (its header and footer text)
 DROP TABLE IF EXISTS print_template;
 CREATE TABLE print_template (
   tid INT AUTO_INCREMENT PRIMARY KEY,
@@ -112,7 +111,7 @@ CREATE TABLE print_template (
   updtime DATETIME NULL
 ) DEFAULT CHARSET = utf8mb4;
 
--- 客户 [home]: cf00 the customer key (seeid), cf01 name, cf02 phone, cf03 mobile, cf04 company,
+-- 客户: cf00 the customer key (seeid), cf01 name, cf02 phone, cf03 mobile, cf04 company,
 -- cf05 address, cf06 type, cf07 source, cf08 email, cf09 qq, cf10 remark, cf11 the tid as text
 DROP TABLE IF EXISTS cf_customer;
 CREATE TABLE cf_customer (
@@ -138,7 +137,7 @@ CREATE TABLE cf_customer (
   KEY ix_cf02 (cf02)
 ) DEFAULT CHARSET = utf8mb4;
 
--- 列定义 [home]: the columns of a table as lists and forms show them (visible 1/0, by sortno)
+-- 列定义: the columns of a table as lists and forms show them (visible 1/0, by sortno)
 DROP TABLE IF EXISTS define_column;
 CREATE TABLE define_column (
   tid INT AUTO_INCREMENT PRIMARY KEY,
@@ -158,7 +157,7 @@ INSERT INTO define_column (tablename, field, caption, width, visible, sortno) VA
   ('cf_customer', 'cf10', '备注', 200, 1, 10), ('cf_customer', 'birthday', '生日', 80, 1, 11),
   ('cf_customer', 'cf11', '序号', 50, 0, 12);
 
--- 通知 [home]: ntype the kind, mainkey the key it concerns (a customer's cf00 ...), noticedate when
+-- 通知: ntype the kind, mainkey the key it concerns (a customer's cf00 ...), noticedate when
 -- it is due, stat '' until handled, username whose notice it is
 DROP TABLE IF EXISTS kh_notice;
 CREATE TABLE kh_notice (
@@ -174,8 +173,8 @@ CREATE TABLE kh_notice (
   regdate DATETIME NULL
 ) DEFAULT CHARSET = utf8mb4;
 
--- 回访 [home]: one visit of a customer (seeid = cf00, cftid = cf11) by username; review* the
--- review of that visit
+-- 回访: one visit of a customer (seeid = cf00, cftid = cf11) by username; review* the
+-- review of that visit; nextdate the next follow-up, which AlarmService turns into a notice
 DROP TABLE IF EXISTS kh_see;
 CREATE TABLE kh_see (
   tid INT AUTO_INCREMENT PRIMARY KEY,
@@ -188,10 +187,11 @@ CREATE TABLE kh_see (
   memberid VARCHAR(50) NOT NULL DEFAULT '',
   reviewcontent VARCHAR(2000) NOT NULL DEFAULT '',
   reviewuser VARCHAR(50) NOT NULL DEFAULT '',
-  reviewdate DATETIME NULL
+  reviewdate DATETIME NULL,
+  nextdate DATETIME NULL
 ) DEFAULT CHARSET = utf8mb4;
 
--- 成交 [home]: one deal with a customer (seeid = cf00): quantity and amount, by username
+-- 成交: one deal with a customer (seeid = cf00): quantity and amount, by username
 DROP TABLE IF EXISTS kh_sale;
 CREATE TABLE kh_sale (
   tid INT AUTO_INCREMENT PRIMARY KEY,
@@ -206,7 +206,7 @@ CREATE TABLE kh_sale (
   regdate DATETIME NULL
 ) DEFAULT CHARSET = utf8mb4;
 
--- 模块组 [main]: the main toolbar's group buttons; wntype 1 = the main window, groupcodes the
+-- 模块组: the main toolbar's group buttons; wntype 1 = the main window, groupcodes the
 -- comma-separated module (tab) codes of the group, groupimage an optional image file under the
 -- run folder
 DROP TABLE IF EXISTS wn_group;
@@ -220,12 +220,12 @@ CREATE TABLE wn_group (
 ) DEFAULT CHARSET = utf8mb4;
 INSERT INTO wn_group (wntype, groupname, groupcodes, sortno) VALUES
   (1, '客户管理', '18018,18036,18116', 1), (1, '营销服务', '18072,18092,18258', 2);
--- 主窗体启动时读取的参数 [main] (类别与名称即程序读取时的编码): alarm (on), clearing the
+-- 主窗体启动时读取的参数 (类别与名称即程序读取时的编码): alarm (on), clearing the
 -- notices at start (off), page size
 INSERT INTO sysparam (ptype, pname, pvalue) VALUES ('16594', '16618', '16702'),
   ('16708', '16732', ''), ('16918', '16934', '20');
 
--- 邮件 [tabs]: the emails sent to a customer (seeid = cf00) by username
+-- 邮件: the emails sent to a customer (seeid = cf00) by username
 DROP TABLE IF EXISTS kh_email;
 CREATE TABLE kh_email (
   tid INT AUTO_INCREMENT PRIMARY KEY,
@@ -239,7 +239,7 @@ CREATE TABLE kh_email (
   memberid VARCHAR(50) NOT NULL DEFAULT ''
 ) DEFAULT CHARSET = utf8mb4;
 
--- 工作报告 [tabs]: a user's report (rtype 日报/周报/月报) for reportdate
+-- 工作报告: a user's report (rtype 日报/周报/月报) for reportdate
 DROP TABLE IF EXISTS kh_workreport;
 CREATE TABLE kh_workreport (
   tid INT AUTO_INCREMENT PRIMARY KEY,
@@ -252,7 +252,7 @@ CREATE TABLE kh_workreport (
   regdate DATETIME NULL
 ) DEFAULT CHARSET = utf8mb4;
 
--- 出入库 [tabs]: one stock movement of a part (partno of jxc_part); stype the kind of movement
+-- 出入库: one stock movement of a part (partno of jxc_part); stype the kind of movement
 -- (UCStore.type), quantity and price, by username
 DROP TABLE IF EXISTS jxc_store;
 CREATE TABLE jxc_store (
@@ -268,7 +268,7 @@ CREATE TABLE jxc_store (
   memberid VARCHAR(50) NOT NULL DEFAULT ''
 ) DEFAULT CHARSET = utf8mb4;
 
--- 通话记录 [tel]: one call of the telephone box, as FormIndex.InsertTrecordEntity fills it:
+-- 通话记录: one call of the telephone box, as FormIndex.InsertTrecordEntity fills it:
 -- cf01 number, cf02 end time, cf03 line (1-based), cf04 start time, cf05 duration in seconds,
 -- cf06 recording (date + file name), cf07 time the caller id came, cf08 kind, cf09 area,
 -- cf10 valid call (是/否), cf11 result, cf12 customer name; datasys the direction
@@ -296,7 +296,7 @@ CREATE TABLE tel_record (
   cf12 VARCHAR(100) NOT NULL DEFAULT ''
 ) DEFAULT CHARSET = utf8mb4;
 
--- 号码归属地 [tel]: prefix = the first 7 digits of a mobile number or a landline's area code
+-- 号码归属地: prefix = the first 7 digits of a mobile number or a landline's area code
 DROP TABLE IF EXISTS mobile_area;
 CREATE TABLE mobile_area (
   tid INT AUTO_INCREMENT PRIMARY KEY,
@@ -307,6 +307,3 @@ CREATE TABLE mobile_area (
 INSERT INTO mobile_area (prefix, area) VALUES
   ('010', '北京'), ('021', '上海'), ('020', '广东广州'), ('0755', '广东深圳'), ('0571', '浙江杭州'),
   ('1380013', '北京'), ('1391700', '上海'), ('1350276', '广东深圳'), ('1865710', '浙江杭州');
--- [sms] 下次回访日期: the follow-up date AlarmService.CreateAlertNotice reads (kh_see is home's;
--- a column of its own there would replace this line)
-ALTER TABLE kh_see ADD COLUMN IF NOT EXISTS nextdate DATETIME NULL;
