@@ -14,6 +14,7 @@ using Com.KHSYS.Forms.Customer;
 using Com.KHSYS.Forms.Notice;
 using Com.KHSYS.Forms.SeeCustomer;
 using NUnit.Framework;
+using static RaldeRa.Tests.Reflect;
 using RaldeRa.Forms;
 using RaldeRa.Forms.Index;
 
@@ -40,16 +41,6 @@ namespace RaldeRa.Tests
         public void Close()
         {
             host?.Dispose();
-        }
-
-        static object Field(object o, string name)
-        {
-            return o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
-        }
-
-        static void Call(object o, string name, params object[] args)
-        {
-            o.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(o, args);
         }
 
         void ShowHome(string tabs)

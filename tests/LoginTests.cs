@@ -9,6 +9,7 @@ using ALNOVIK.AppCommons.Common;
 using ALNOVIK.TService.AppCode.DAO;
 using Com.KHSYS.AppCode.NewSys;
 using NUnit.Framework;
+using static RaldeRa.Tests.Reflect;
 using RaldeRa.AppCode.SysParam;
 using RaldeRa.Forms;
 using RaldeRa.Forms.User;
@@ -32,16 +33,6 @@ namespace RaldeRa.Tests
             QCommon.SaveUserXml(new UserEntity { UserName = "zhang", UserPass = "", Tid = "false" });
             TestDb.Exec("insert into wj_user(memberid, username, userpass, nick, usergroup, userrole, righttype, rightscope, rightmod) "
                 + "values ('23466', 'zhang', md5('pw1'), '小张', '24298', '24306', '16176', 'A|B', 'm1')");
-        }
-
-        static T Get<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
-        }
-
-        static void Call(object o, string name, params object[] args)
-        {
-            o.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(o, args);
         }
 
         /// <summary>
@@ -69,15 +60,15 @@ namespace RaldeRa.Tests
             var seen = Start(
                 f =>
                 {
-                    member = Get<TextBox>(f, "memberIdTextBox").Text;
-                    Get<TextBox>(f, "nickTextBox").Text = "小王";
-                    Get<TextBox>(f, "mobileTextBox").Text = "13800138000";
-                    Get<TextBox>(f, "emailTextBox").Text = "12345";
-                    Later(f, () => Get<Button>(f, "registerButton").PerformClick());
+                    member = Field<TextBox>(f, "memberIdTextBox").Text;
+                    Field<TextBox>(f, "nickTextBox").Text = "小王";
+                    Field<TextBox>(f, "mobileTextBox").Text = "13800138000";
+                    Field<TextBox>(f, "emailTextBox").Text = "12345";
+                    Later(f, () => Field<Button>(f, "registerButton").PerformClick());
                 },
                 Ui.Answer(DialogResult.Yes),
                 Ui.Answer(DialogResult.OK),
-                f => { remembered = Get<TextBox>(f, "txtUserName").Text; f.Close(); });
+                f => { remembered = Field<TextBox>(f, "txtUserName").Text; f.Close(); });
 
             Assert.That(seen, Is.EqualTo(new[] { "FormReg", "24190" + "23466" + "24214", "24344", "FormLogin" }));
             Assert.That(member, Is.EqualTo("23466"));
@@ -103,13 +94,13 @@ namespace RaldeRa.Tests
             };
             foreach (string[] c in cases)
             {
-                Get<TextBox>(reg, "nickTextBox").Text = c[0];
-                Get<TextBox>(reg, "mobileTextBox").Text = c[1];
-                Get<TextBox>(reg, "emailTextBox").Text = c[2];
+                Field<TextBox>(reg, "nickTextBox").Text = c[0];
+                Field<TextBox>(reg, "mobileTextBox").Text = c[1];
+                Field<TextBox>(reg, "emailTextBox").Text = c[2];
                 Assert.That(Ui.Run(() => Call(reg, "ValidateAndRegister"), Ui.Answer(DialogResult.OK)), Is.EqualTo(new[] { c[3] }), c[3]);
             }
             // No at the question writes nothing; a member already registered gives the error and saves nothing.
-            Get<TextBox>(reg, "emailTextBox").Text = "12345";
+            Field<TextBox>(reg, "emailTextBox").Text = "12345";
             Ui.Run(() => Call(reg, "ValidateAndRegister"), Ui.Answer(DialogResult.No));
             Assert.That(TestDb.Scalar("select count(*) from wj_user where memberid = '23466' and username = '23466'"), Is.EqualTo("0"));
             TestDb.Exec("insert into wj_user(memberid, username) values ('23466', '23466')");
@@ -131,19 +122,19 @@ namespace RaldeRa.Tests
                 var seen = Start(
                     f =>
                     {
-                        Get<TextBox>(f, "txtUserPass").Text = "pw1";
-                        Get<CheckBox>(f, "checkBoxSavePass").Checked = true;
+                        Field<TextBox>(f, "txtUserPass").Text = "pw1";
+                        Field<CheckBox>(f, "checkBoxSavePass").Checked = true;
                         Later(f, () => Call(f, "BtnLogin_Click", null, EventArgs.Empty));
                     },
                     f =>
                     {
                         DateTime until = DateTime.Now.AddSeconds(10);
-                        while (!Get<Control>(f, "tabHome").Visible && DateTime.Now < until)
+                        while (!Field<Control>(f, "tabHome").Visible && DateTime.Now < until)
                         {
                             Application.DoEvents();
                             Thread.Sleep(20);
                         }
-                        home = Get<Control>(f, "tabHome").Visible;
+                        home = Field<Control>(f, "tabHome").Visible;
                         f.Close();
                     });
                 Assert.That(seen.GetRange(0, 2), Is.EqualTo(new[] { "FormLogin", "FormIndex" }));
@@ -160,7 +151,7 @@ namespace RaldeRa.Tests
             Assert.That(new NewService().GetData("sys_login", "usercode", "username = 'zhang'").Rows[0][0], Is.EqualTo(FunctionParam.userCode));
 
             string user = null, pass = null;
-            Start(f => { user = Get<TextBox>(f, "txtUserName").Text; pass = Get<TextBox>(f, "txtUserPass").Text; Call(f, "LblClose_Click", null, EventArgs.Empty); });
+            Start(f => { user = Field<TextBox>(f, "txtUserName").Text; pass = Field<TextBox>(f, "txtUserPass").Text; Call(f, "LblClose_Click", null, EventArgs.Empty); });
             Assert.That(user + "/" + pass, Is.EqualTo("zhang/pw1"));
         }
 
@@ -180,8 +171,8 @@ namespace RaldeRa.Tests
             };
             foreach (string[] c in cases)
             {
-                Get<TextBox>(login, "txtUserName").Text = c[0];
-                Get<TextBox>(login, "txtUserPass").Text = c[1];
+                Field<TextBox>(login, "txtUserName").Text = c[0];
+                Field<TextBox>(login, "txtUserPass").Text = c[1];
                 var seen = Ui.Run(() => Call(login, "FormLoginKeyDown", login, new KeyEventArgs(Keys.Return)), Ui.Answer(DialogResult.OK));
                 Assert.That(seen, Is.EqualTo(new[] { c[2] }), c[0] + "/" + c[1]);
                 Assert.That(login.Visible, Is.True);
@@ -201,7 +192,7 @@ namespace RaldeRa.Tests
                 var seen = Start(
                     f =>
                     {
-                        setupShown = Get<Control>(f, "lblSetup").Visible;
+                        setupShown = Field<Control>(f, "lblSetup").Visible;
                         Later(f, () =>
                         {
                             Call(f, "lblTwoWorld_Click", null, EventArgs.Empty);

@@ -14,6 +14,7 @@ using ALNOVIK.WinUI.Forms;
 using Com.KHSYS.AppCode.SysParam;
 using LookupText;
 using NUnit.Framework;
+using static RaldeRa.Tests.Reflect;
 using RaldeRa.Forms;
 using RaldeRa.Forms.Index;
 
@@ -27,26 +28,6 @@ namespace RaldeRa.Tests
         {
             TestDb.Reset();
             Authorizate.isClose = false;
-        }
-
-        static T Field<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
-        }
-
-        static void Call(object o, string name, params object[] args)
-        {
-            o.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(o, args);
-        }
-
-        static void Pump(int ms)
-        {
-            Stopwatch watch = Stopwatch.StartNew();
-            while (watch.ElapsedMilliseconds < ms)
-            {
-                Application.DoEvents();
-                Thread.Sleep(10);
-            }
         }
 
         /// <summary>Signs in an account of that role and rights with those feature codes and opens the main window.</summary>

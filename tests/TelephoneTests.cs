@@ -15,6 +15,7 @@ using Com.KHSYS.Forms.Customer;
 using Com_App.Tel.AppCode.Tel;
 using Com_App.Tel.Forms.JXCSystem;
 using NUnit.Framework;
+using static RaldeRa.Tests.Reflect;
 using RaldeRa.Forms;
 
 namespace RaldeRa.Tests
@@ -59,26 +60,6 @@ namespace RaldeRa.Tests
         static string[] RecordFiles()
         {
             return Directory.GetFiles(TestContext.CurrentContext.TestDirectory, "*.wav", SearchOption.AllDirectories);
-        }
-
-        static T Field<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
-        }
-
-        static void Call(object o, string name, params object[] args)
-        {
-            o.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(o, args);
-        }
-
-        static void Pump(int ms)
-        {
-            Stopwatch watch = Stopwatch.StartNew();
-            while (watch.ElapsedMilliseconds < ms)
-            {
-                Application.DoEvents();
-                Thread.Sleep(10);
-            }
         }
 
         static void Raise(short channel, int eventType, string data = "")

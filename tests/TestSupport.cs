@@ -28,6 +28,37 @@ namespace RaldeRa.Tests
         }
     }
 
+    /// <summary>The private members the tests reach, and a pause that keeps the windows working.</summary>
+    public static class Reflect
+    {
+        const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+
+        public static object Field(object o, string name)
+        {
+            return o.GetType().GetField(name, Any).GetValue(o);
+        }
+
+        public static T Field<T>(object o, string name)
+        {
+            return (T)Field(o, name);
+        }
+
+        public static void Call(object o, string name, params object[] args)
+        {
+            o.GetType().GetMethod(name, Any).Invoke(o, args);
+        }
+
+        public static void Pump(int ms)
+        {
+            System.Diagnostics.Stopwatch watch = System.Diagnostics.Stopwatch.StartNew();
+            while (watch.ElapsedMilliseconds < ms)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(10);
+            }
+        }
+    }
+
     public static class TestDb
     {
         static string Connection()
