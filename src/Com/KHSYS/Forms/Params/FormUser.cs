@@ -82,7 +82,8 @@ namespace Com.KHSYS.Forms.Params
             ALNOVIK.AppDefine.AppCode.SysParamService service = new ALNOVIK.AppDefine.AppCode.SysParamService();
             cmbGroup.DisplayMember = "groupname";
             cmbGroup.ValueMember = "groupcode";
-            cmbGroup.DataSource = service.GetSysList("select groupcode, groupname from wj_usergroup order by tid");
+            Com.KHSYS.AppCode.SysParam.SysService.InitUserGroup();
+            cmbGroup.DataSource = Com.KHSYS.AppCode.SysParam.SysService.dtUserGroup;
             cmbRole.DisplayMember = "rolename";
             cmbRole.ValueMember = "rolecode";
             cmbRole.DataSource = service.GetSysList("select rolecode, rolename from wj_userrole order by tid");
