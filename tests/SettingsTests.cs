@@ -4,6 +4,7 @@ using System.Data;
 using System.Reflection;
 using System.Windows.Forms;
 using ALNOVIK.AppCommons;
+using ALNOVIK.AppDefine.Forms;
 using ALNOVIK.TService.AppCode.Common.SercurityLib;
 using Com.App.Patch.Forms.JXCSystem;
 using Com.App.Patch.Forms.ReportPrint;
@@ -70,7 +71,7 @@ namespace RaldeRa.Tests
         {
             var seen = Menu(menu, f =>
             {
-                FormParamGrid d = (FormParamGrid)f;
+                FormTableGrid d = (FormTableGrid)f;
                 Assert.That(d.grid.Data.Rows.Count, Is.GreaterThan(0));
                 Assert.That(d.grid.Data.Select("ptype <> '" + ptype + "'"), Is.Empty);
                 DataRow row = d.grid.Data.NewRow();
@@ -91,7 +92,7 @@ namespace RaldeRa.Tests
         {
             Menu(menu, f =>
             {
-                FormParamGrid d = (FormParamGrid)f;
+                FormTableGrid d = (FormTableGrid)f;
                 d.grid.Data.Rows[0][column] = "销售部";
                 Later(f, d.btnSave.PerformClick);
             }, Ok);

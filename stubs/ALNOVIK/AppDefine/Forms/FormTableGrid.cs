@@ -1,27 +1,26 @@
+// Part of the vendor framework's stand-in (ALNOVIK.AppDefine.Forms): a dialog over a TableGrid of
+// one table's rows under a condition, with Save and Close. The condition's @parameters are also
+// the values of new rows' columns of the same names, which stay hidden.
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using ALNOVIK.AppDefine.Forms;
 
-namespace Com.KHSYS.Forms.Params
+namespace ALNOVIK.AppDefine.Forms
 {
-    /// <summary>
-    /// 设置表格: 一张表中条件内的行, 可增删改, 保存写回; 各设置窗体以自己的表和条件继承它
-    /// </summary>
-    public class FormParamGrid : Form
+    public class FormTableGrid : Form
     {
-        internal TableGrid grid = new TableGrid();
-        internal Button btnSave = new Button();
-        internal Button btnClose = new Button();
+        public TableGrid grid = new TableGrid();
+        public Button btnSave = new Button();
+        public Button btnClose = new Button();
         readonly string table;
         readonly string where;
         readonly Dictionary<string, object> parameters;
 
-        /// <param name="title">窗体标题</param>
-        /// <param name="table">表名</param>
-        /// <param name="where">条件 (带@参数)</param>
-        /// <param name="parameters">条件的参数; 新增行的同名列取其值</param>
-        public FormParamGrid(string title, string table, string where, Dictionary<string, object> parameters)
+        /// <param name="title">the dialog's title</param>
+        /// <param name="table">the table</param>
+        /// <param name="where">the condition (with @parameters)</param>
+        /// <param name="parameters">the condition's parameters; new rows take them as column values</param>
+        public FormTableGrid(string title, string table, string where, Dictionary<string, object> parameters)
         {
             this.table = table;
             this.where = where;
@@ -36,8 +35,9 @@ namespace Com.KHSYS.Forms.Params
             bar.FlowDirection = FlowDirection.RightToLeft;
             btnClose.Text = "关闭";
             btnClose.Click += (s, e) => Close();
+            btnSave.Name = "btnSave";
             btnSave.Text = "保存";
-            btnSave.Click += new EventHandler(btnSave_Click);
+            btnSave.Click += (s, e) => Save();
             bar.Controls.Add(btnClose);
             bar.Controls.Add(btnSave);
             Controls.Add(grid);
@@ -45,8 +45,8 @@ namespace Com.KHSYS.Forms.Params
             Load += (s, e) => LoadRows();
         }
 
-        /// <summary>读出表中的行; 条件列隐藏, 新增行取条件的值</summary>
-        void LoadRows()
+        /// <summary>Reads the rows; the condition's columns are hidden and new rows take its values.</summary>
+        protected void LoadRows()
         {
             if (!grid.LoadTable(table, where, parameters, true))
             {
@@ -66,7 +66,8 @@ namespace Com.KHSYS.Forms.Params
             }
         }
 
-        private void btnSave_Click(object sender, EventArgs e)
+        /// <summary>Writes the changes back, says how many rows, and reads the rows again.</summary>
+        protected virtual void Save()
         {
             int n = grid.SaveTable();
             MessageBox.Show(string.Format("已保存 {0} 条", n), "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
