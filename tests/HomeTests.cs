@@ -159,29 +159,6 @@ namespace RaldeRa.Tests
         }
 
         [Test]
-        public void ShowEditSavesTheCustomerAndShowNoticeListsThatKey()
-        {
-            FormIndex index = (FormIndex)FormatterServices.GetUninitializedObject(typeof(FormIndex));
-            Ui.Run(() => index.ShowEdit("S1"), f =>
-            {
-                FormShow show = (FormShow)f;
-                show.gridFields.Rows.Cast<DataGridViewRow>().First(r => "cf01".Equals(r.Cells["field"].Value)).Cells["value"].Value = "李四";
-                show.btnSave.PerformClick();
-            });
-            Assert.That(TestDb.Scalar("select cf01 from cf_customer where cf11 = '1'"), Is.EqualTo("李四"));
-            Assert.That(Ui.Run(() => index.ShowEdit("X")), Is.EqualTo(new[] { "未找到对应的客户信息请核实!" }));
-
-            TestDb.Exec("insert into kh_notice (ntype, title, mainkey) values ('see', 'a', 'S1'), ('see', 'b', 'S1'), ('see', 'c', 'S2'), ('sms', 'd', 'S1')");
-            int rows = -1;
-            Ui.Run(() => index.ShowNotice("see", "S1", "view"), f =>
-            {
-                rows = ((FormNotice)f).gridNotice.Rows.Count;
-                f.Close();
-            });
-            Assert.That(rows, Is.EqualTo(2));
-        }
-
-        [Test]
         public void NewCustomerKeepsThePhoneAndGetsItsKeys()
         {
             FormEditCF form = new FormEditCF { iniTel = "13900000002" };

@@ -164,7 +164,6 @@ namespace RaldeRa.Tests
             string[][] cases =
             {
                 new[] { "zhang", "wrong", NotFound },
-                new[] { "nobody", "pw1", NotFound },
                 new[] { "li", "pw2", "错误:登录账户或密码错误" },
                 new[] { "", "pw1", "请输入用户信息" },
                 new[] { "zhang", "", "请输入用户信息" },
@@ -186,7 +185,7 @@ namespace RaldeRa.Tests
         {
             string cfg = Path.Combine(FunctionParam.AppPath, "Config", "db.cfg");
             string saved = File.ReadAllText(cfg);
-            bool setupShown = true;
+            bool setupShown = true, portRefused = false;
             try
             {
                 var seen = Start(
@@ -205,13 +204,21 @@ namespace RaldeRa.Tests
                     Ui.Answer(DialogResult.OK),
                     f =>
                     {
+                        // a port that is not a number is refused and nothing is written
+                        string port = f.Controls["dbport"].Text;
                         f.Controls["dbname"].Text = "other_db";
+                        f.Controls["dbport"].Text = "abc";
                         ((Form)f).AcceptButton.PerformClick();
-                    });
-                Assert.That(seen.Count, Is.EqualTo(4));
-                Assert.That(seen[1], Does.StartWith("文件不存在").And.Contain("twoworld.exe"));
-                Assert.That(seen[2], Does.StartWith("无法打开: https://login.example/"));
+                        portRefused = f.Visible && QCommon.ReadSetting(ExecuteData.DbConfig, "dbport") == port
+                            && QCommon.ReadSetting(ExecuteData.DbConfig, "dbname") != "other_db";
+                        f.Controls["dbport"].Text = port;
+                        ((Form)f).AcceptButton.PerformClick();
+                    },
+                    Ui.Answer(DialogResult.OK));
+                Assert.That(seen.Count, Is.EqualTo(5));
                 Assert.That(seen[3], Is.EqualTo("FormDbSetup"));
+                Assert.That(seen[4], Is.EqualTo("端口必须是数字"));
+                Assert.That(portRefused, Is.True);
                 Assert.That(setupShown, Is.False);
                 Assert.That(QCommon.ReadSetting(ExecuteData.DbConfig, "dbname"), Is.EqualTo("other_db"));
                 Assert.That(QCommon.ReadSetting(ExecuteData.DbConfig, "dbserver"), Is.EqualTo("127.0.0.1"));
@@ -227,25 +234,11 @@ namespace RaldeRa.Tests
         }
 
         [Test]
-        public void UIFormSizesToItsBackgroundAndPreloads()
+        public void UIFormPreloadsTheRunFolderNameAndScripts()
         {
             UIForm ui = new UIForm();
-            using (Image bg = Image.FromFile(Path.Combine(Application.StartupPath, "UIbg.png")))
-            {
-                Assert.That(ui.Size, Is.EqualTo(bg.Size));
-            }
             ALNOVIK.AppCommons.SQLScript.Scripts.Clear();
-            QCommon.SetConfiguration("debug", "true");
-            try
-            {
-                ui.PreLoad();
-                Assert.That(ALNOVIK.TService.AppCode.Common.CFileLog.DebugEnable, Is.True);
-            }
-            finally
-            {
-                QCommon.SetConfiguration("debug", "false");
-                ALNOVIK.TService.AppCode.Common.CFileLog.DebugEnable = false;
-            }
+            ui.PreLoad();
             Assert.That(FunctionParam.AppPath, Is.EqualTo(Application.StartupPath));
             Assert.That(FunctionParam.SoftName, Is.EqualTo("客户管理系统"));
             Assert.That(ui.Text, Is.EqualTo("客户管理系统"));

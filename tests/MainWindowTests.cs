@@ -11,6 +11,7 @@ using ALNOVIK.AppCommons;
 using ALNOVIK.AppCommons.Common;
 using ALNOVIK.TService.AppCode.Common;
 using ALNOVIK.WinUI.Forms;
+using Com.KHSYS.AppCode.Common;
 using Com.KHSYS.AppCode.SysParam;
 using LookupText;
 using NUnit.Framework;
@@ -67,7 +68,7 @@ namespace RaldeRa.Tests
                 Assert.That(Field<System.Windows.Forms.Timer>(f, "timerStartup").Enabled, Is.False);
                 Assert.That(Field<Panel>(f, "panelMain").Controls[0], Is.InstanceOf<UCKHIndex>());
                 Assert.That(f.Text, Is.EqualTo(StringLookup.Get(16570)));
-                Assert.That(Field<ToolStripStatusLabel>(f, "statusCopyright").Text, Is.EqualTo(StringLookup.Get(16356) + "V1.0" + StringLookup.Get(16366)));
+                Assert.That(Field<ToolStripStatusLabel>(f, "statusCopyright").Text, Is.EqualTo(StringLookup.Get(16356) + "Copyright © 2026 我的公司 V1.0" + StringLookup.Get(16366)));
                 Assert.That(Field<Label>(f, "lblDate").Text, Is.EqualTo(StringLookup.Get(16382)));
                 Assert.That(ToolStripManager.Renderer, Is.InstanceOf<BaseFromRender>());
                 ToolStrip bar = Field<ToolStrip>(f, "toolMain");
@@ -171,19 +172,27 @@ namespace RaldeRa.Tests
         }
 
         [Test]
-        public void TheLicenceCheckRunsAndNavigatesToTheLicenceAddress()
+        public void TheLicenceCheckRunsTwoSecondsAfterLoadWhateverTheSettings()
         {
+            string log = Path.Combine(FunctionParam.AppPath, "log", DateTime.Now.ToString("yyyy-MM-dd") + ".log");
+            long logged = File.Exists(log) ? new FileInfo(log).Length : 0;
+            // a debug key in the main settings does not pass the check (the program's start reads them)
+            QCommon.SetConfiguration("debug", "true");
             FormIndex f = null;
-            Ui.Run(() => { f = Open("r", "", ""); Pump(2500); });
             try
             {
+                new UIForm().PreLoad();
+                Ui.Run(() => { f = Open("r", "", ""); Pump(2500); });
                 Assert.That(Authorizate.isXYB && !Field<System.Windows.Forms.Timer>(f, "timerAuth").Enabled);
-                // the licence query (a hidden string) was sent and failed soft
-                string log = File.ReadAllText(Path.Combine(FunctionParam.AppPath, "log", DateTime.Now.ToString("yyyy-MM-dd") + ".log"));
-                Assert.That(log, Does.Contain(":: " + StringLookup.Get(20244)));
+                // the licence query (a hidden string) was sent and failed soft; Mono's WebBrowser
+                // has no engine here, so the navigation to the licence address is not seen
+                byte[] bytes = File.ReadAllBytes(log);
+                string text = Encoding.UTF8.GetString(bytes, (int)logged, bytes.Length - (int)logged);
+                Assert.That(text, Does.Contain(":: " + StringLookup.Get(20244)));
             }
             finally
             {
+                QCommon.SetConfiguration("debug", "");
                 Close(f);
             }
         }
@@ -226,34 +235,75 @@ namespace RaldeRa.Tests
             }
         }
 
-        [Test]
-        public void ShowEditOpensTheCustomerForEditingOrSaysNotFound()
+        /// <summary>Opens the module tab of that name in a signed-in main window; its list, loaded.</summary>
+        static GridList OpenModule(FormIndex f, string name)
         {
-            TestDb.Exec("insert into cf_customer (cf00, cf01, cf11) values ('S1', '李四', '7')");
-            FormIndex f = new FormIndex();
-            string act = null;
-            var seen = Ui.Run(() => { f.ShowEdit("S1"); f.ShowEdit("S2"); },
-                x => { act = Com.KHSYS.Forms.Customer.FormShow.act; x.Close(); }, Ui.Answer(DialogResult.OK));
-            Assert.That(seen, Is.EqualTo(new[] { "FormShow", "未找到对应的客户信息请核实!" }));
-            Assert.That(act, Is.EqualTo("edit"));
-            Assert.That(Com.KHSYS.AppCode.Customer.CFService.cf_tid, Is.EqualTo("7"));
-            f.Dispose();
+            Call(f, "OpenTab", new TabPage { Name = name, Tag = name });
+            GridList list = (GridList)Field<Panel>(f, "panelMain").Controls[0];
+            list.LoadList();
+            return list;
+        }
+
+        static void DoubleClick(DataGridView grid, int row)
+        {
+            Call(grid, "OnCellDoubleClick", new DataGridViewCellEventArgs(0, row));
         }
 
         [Test]
-        public void ShowNoticeOpensTheNoticesOfThatTypeAndKey()
+        public void DoubleClickedCustomerOpensForEditingOrIsNotFound()
         {
-            FormIndex f = new FormIndex();
-            string got = null;
-            var seen = Ui.Run(() => f.ShowNotice("t1", "S1", "view"), x =>
+            TestDb.Exec("insert into cf_customer (cf00, cf01, cf11) values ('S1', '李四', '7'), ('S2', '王五', '8')");
+            FormIndex f = null;
+            Ui.Run(() => f = Open("r", "", ""));
+            try
             {
-                var n = (Com.KHSYS.Forms.Notice.FormNotice)x;
-                got = n.stype + "," + n.smainkey + "," + n.act;
-                x.Close();
-            });
-            Assert.That(seen, Is.EqualTo(new[] { "FormNotice" }));
-            Assert.That(got, Is.EqualTo("t1,S1,view"));
-            f.Dispose();
+                GridList list = OpenModule(f, "18018");
+                Assert.That(list, Is.TypeOf<Com.KHSYS.Forms.Customer.UCCustomer>());
+                string act = null;
+                var seen = Ui.Run(() => DoubleClick(list.Grid, 0), x =>
+                {
+                    var show = (Com.KHSYS.Forms.Customer.FormShow)x;
+                    act = Com.KHSYS.Forms.Customer.FormShow.act;
+                    show.gridFields.Rows.Cast<DataGridViewRow>().First(r => "cf01".Equals(r.Cells["field"].Value)).Cells["value"].Value = "张三";
+                    show.btnSave.PerformClick();
+                });
+                Assert.That(seen, Is.EqualTo(new[] { "FormShow" }));
+                Assert.That(act, Is.EqualTo("edit"));
+                Assert.That(TestDb.Scalar("select cf01 from cf_customer where cf11 = '7'"), Is.EqualTo("张三"));
+                // a row whose customer is gone
+                TestDb.Exec("delete from cf_customer where cf00 = 'S2'");
+                Assert.That(Ui.Run(() => DoubleClick(list.Grid, 1), Ui.Answer(DialogResult.OK)), Is.EqualTo(new[] { "未找到对应的客户信息请核实!" }));
+            }
+            finally
+            {
+                Close(f);
+            }
+        }
+
+        [Test]
+        public void DoubleClickedNoticeShowsTheNoticesOfItsTypeAndKey()
+        {
+            TestDb.Exec("insert into kh_notice (ntype, title, mainkey) values ('see', 'a', 'S1'), ('see', 'b', 'S1'), ('see', 'c', 'S2'), ('sms', 'd', 'S1')");
+            FormIndex f = null;
+            Ui.Run(() => f = Open("r", "", ""));
+            try
+            {
+                GridList list = OpenModule(f, "18116");
+                Assert.That(list, Is.TypeOf<Com.KHSYS.Forms.Notice.UCNotice>());
+                string got = null;
+                var seen = Ui.Run(() => DoubleClick(list.Grid, 0), x =>
+                {
+                    var n = (Com.KHSYS.Forms.Notice.FormNotice)x;
+                    got = n.stype + "," + n.smainkey + "," + n.act + "," + n.gridNotice.Rows.Count;
+                    x.Close();
+                });
+                Assert.That(seen, Is.EqualTo(new[] { "FormNotice" }));
+                Assert.That(got, Is.EqualTo("see,S1,edit,2"));
+            }
+            finally
+            {
+                Close(f);
+            }
         }
     }
 }

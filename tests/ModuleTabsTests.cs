@@ -184,23 +184,29 @@ namespace RaldeRa.Tests
         }
 
         [Test]
-        public void ColumnEditorSavesAndReloadsTheCachedColumns()
+        public void ColumnEditorEditsTheCustomerColumns()
         {
-            TestDb.Exec("insert into define_column (tablename, field, caption) values ('19960', 'cf01', '名称')");
-            CFService.dtColumn = new DataTable();
-            CFService.dtColumn.Columns.Add("field");
-            CFService.dtColumn.Rows.Add("stale");
-            CFService.sqldata_long = "stale";
-            int fields = int.Parse(TestDb.Scalar("select count(*) from define_column where tablename = 'cf_customer'"));
+            new CFService().GetAllFields();
+            int rows = 0;
+            bool openAfterRefusal = false;
             var seen = Ui.Run(() => Call("menuColumn_Click", null, EventArgs.Empty), f =>
             {
                 TableGrid grid = f.Controls.OfType<TableGrid>().First();
-                grid.Data.Rows[0]["caption"] = "客户名";
-                ((Button)f.Controls.Find("btnSave", true)[0]).PerformClick();
-            });
-            Assert.That(seen, Is.EqualTo(new[] { "FormColumn" }));
-            Assert.That(TestDb.Scalar("select caption from define_column where tablename = '19960'"), Is.EqualTo("客户名"));
-            Assert.That(CFService.dtColumn.Rows.Count, Is.EqualTo(fields));
+                Button save = (Button)f.Controls.Find("btnSave", true)[0];
+                rows = grid.Data.Rows.Count;
+                // a column without a field is refused: the editor stays open
+                grid.AddRow();
+                grid.Data.Rows[rows]["caption"] = "无字段";
+                save.PerformClick();
+                openAfterRefusal = f.Visible && f.DialogResult == DialogResult.None;
+                grid.Data.Select("field = 'cf01'")[0]["caption"] = "客户名";
+                save.PerformClick();
+            }, Ui.Answer(DialogResult.OK), Ui.Answer(DialogResult.OK));
+            Assert.That(seen, Is.EqualTo(new[] { "FormColumn", "已保存 0 条", "已保存 1 条" }));
+            Assert.That(rows, Is.EqualTo(13));
+            Assert.That(openAfterRefusal, Is.True);
+            // the customer forms read the edited column
+            Assert.That(CFService.dtColumn.Select("field = 'cf01'")[0]["caption"], Is.EqualTo("客户名"));
             Assert.That(CFService.sqldata_long, Does.StartWith("cf00,cf01"));
         }
     }

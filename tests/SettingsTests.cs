@@ -74,16 +74,19 @@ namespace RaldeRa.Tests
                 FormTableGrid d = (FormTableGrid)f;
                 Assert.That(d.grid.Data.Rows.Count, Is.GreaterThan(0));
                 Assert.That(d.grid.Data.Select("ptype <> '" + ptype + "'"), Is.Empty);
-                DataRow row = d.grid.Data.NewRow();
+                // two rows added, one left empty: it is not written
+                d.btnAdd.PerformClick();
+                d.btnAdd.PerformClick();
+                DataRow row = d.grid.Data.Rows[d.grid.Data.Rows.Count - 2];
                 row["pname"] = "k1";
                 row["pvalue"] = "v1";
-                d.grid.Data.Rows.Add(row);
                 d.grid.Data.Rows[0]["pvalue"] = "changed";
                 Later(f, d.btnSave.PerformClick);
             }, Ok);
             Assert.That(seen[1], Is.EqualTo("已保存 2 条"));
             Assert.That(TestDb.Scalar("select pvalue from sysparam where ptype = '" + ptype + "' and pname = 'k1'"), Is.EqualTo("v1"));
             Assert.That(TestDb.Scalar("select count(*) from sysparam where pvalue = 'changed' and ptype = '" + ptype + "'"), Is.EqualTo("1"));
+            Assert.That(TestDb.Scalar("select count(*) from sysparam where pname = ''"), Is.EqualTo("0"));
         }
 
         [TestCase("menuGroup_Click", "groupname", "usergrouptext")]
@@ -103,6 +106,7 @@ namespace RaldeRa.Tests
         [Test]
         public void MyAccountSavesInfoAndChecksTheRepeatedPassword()
         {
+            string saved = null, kept = null;
             var seen = Menu("menuMyAccount_Click", f =>
             {
                 FormMyAcc d = (FormMyAcc)f;
@@ -110,10 +114,14 @@ namespace RaldeRa.Tests
                 d.txtNick.Text = "Jerry";
                 d.txtPass.Text = "abc";
                 d.txtPass2.Text = "abd";
-                Later(f, d.btnSave.PerformClick, d.btnPass.PerformClick, () => d.txtPass2.Text = "abc", d.btnPass.PerformClick);
-            }, Ok, Ok, Ok);
-            Assert.That(seen, Is.EqualTo(new[] { "FormMyAcc", "修改成功！", "两次输入的密码不一致", "修改成功！" }));
-            Assert.That(TestDb.Scalar("select concat(nick, ' ', userpass) from wj_user where username = 'u1'"), Is.EqualTo("Jerry " + MD5.HashString("abc")));
+                Later(f, d.btnSave.PerformClick, d.btnPass.PerformClick, () => d.txtPass2.Text = "abc", d.btnPass.PerformClick,
+                    () => { saved = TestDb.Scalar("select concat(nick, ' ', userpass) from wj_user where username = 'u1'"); TestDb.Exec("delete from wj_user"); },
+                    () => d.txtPass.Text = d.txtPass2.Text = "xyz", d.btnPass.PerformClick, () => kept = d.txtPass.Text + d.txtPass2.Text);
+            }, Ok, Ok, Ok, Ok);
+            Assert.That(seen, Is.EqualTo(new[] { "FormMyAcc", "修改成功！", "两次输入的密码不一致", "修改成功！", "修改错误" }));
+            Assert.That(saved, Is.EqualTo("Jerry " + MD5.HashString("abc")));
+            // a change that reached no account keeps the typed passwords
+            Assert.That(kept, Is.EqualTo("xyzxyz"));
         }
 
         [Test]
@@ -140,10 +148,11 @@ namespace RaldeRa.Tests
                 FormUser d = (FormUser)f;
                 d.grid.CurrentCell = d.grid.Rows[0].Cells["username"];
                 d.txtRighttype.Text = "16176,16190";
-                Later(f, d.btnEdit.PerformClick, () => edited = TestDb.Scalar("select righttype from wj_user"), d.btnReset.PerformClick,
+                TestDb.Exec("update wj_user set userrolevalue = 'x'");
+                Later(f, d.btnEdit.PerformClick, () => edited = TestDb.Scalar("select concat(righttype, ' ', userrolevalue) from wj_user"), d.btnReset.PerformClick,
                     () => pass = TestDb.Scalar("select userpass from wj_user"), () => d.grid.CurrentCell = d.grid.Rows[0].Cells["username"], d.btnDelete.PerformClick);
             }, Ok, Ok, Ui.Answer(DialogResult.Yes));
-            Assert.That(edited + " " + pass, Is.EqualTo("16176,16190 " + MD5.HashString("12345678")));
+            Assert.That(edited + " " + pass, Is.EqualTo("16176,16190 x " + MD5.HashString("12345678")));
             Assert.That(seen, Is.EqualTo(new[] { "FormUser", "修改成功！", "密码已重置为 12345678", "确定删除账户 u1 吗?" }));
             Assert.That(TestDb.Scalar("select count(*) from wj_user"), Is.EqualTo("0"));
         }
@@ -151,12 +160,11 @@ namespace RaldeRa.Tests
         [Test]
         public void AboutShowsNameVersionAndCopyright()
         {
-            TestDb.Exec("replace into sysparam (ptype, pname, pvalue) values ('16460', '16484', '2.5')");
             Menu("menuAbout_Click", f =>
             {
                 FormAboutAuthor d = (FormAboutAuthor)f;
                 Assert.That(d.lblName.Text, Is.EqualTo(ALNOVIK.AppCommons.Common.QCommon.GetSystemName()));
-                Assert.That(d.lblVersion.Text, Does.EndWith("2.5"));
+                Assert.That(d.lblVersion.Text, Does.EndWith("V1.0"));
                 Assert.That(d.lblCopyright.Text, Is.EqualTo(ALNOVIK.AppCommons.Common.QCommon.GetCopyright()));
                 f.Close();
             });

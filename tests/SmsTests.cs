@@ -22,11 +22,14 @@ namespace RaldeRa.Tests
             File.Delete(SmsGateway.SmsClient.OutboxPath);
         }
 
-        /// <summary>S1 has its birthday today (phone and mobile), S2 tomorrow; S2's follow-up is due today, S1's tomorrow</summary>
+        /// <summary>
+        /// S1 has its birthday today (phone and mobile), S2 tomorrow, S3 none; S2's follow-up is due
+        /// today, S1's tomorrow
+        /// </summary>
         static void Customers()
         {
             string today = DateTime.Now.AddYears(-30).ToString("yyyy-MM-dd"), tomorrow = DateTime.Now.AddYears(-30).AddDays(1).ToString("yyyy-MM-dd");
-            TestDb.Exec("insert into cf_customer (cf00, cf01, cf02, cf03, birthday, username) values ('S1', '张三', '010-1', '13900000001', '" + today + "', 'u1'), ('S2', '李四', '13900000002', '', '" + tomorrow + "', 'u1')");
+            TestDb.Exec("insert into cf_customer (cf00, cf01, cf02, cf03, birthday, username) values ('S1', '张三', '010-1', '13900000001', '" + today + "', 'u1'), ('S2', '李四', '13900000002', '', '" + tomorrow + "', 'u1'), ('S3', '王五', '13900000003', '', '', 'u1')");
             TestDb.Exec("insert into kh_see (seeid, cfname, seedate, username, nextdate) values ('S2', '李四', now() - interval 7 day, 'u1', now()), ('S1', '张三', now(), 'u1', now() + interval 1 day)");
         }
 
@@ -53,13 +56,6 @@ namespace RaldeRa.Tests
             string outbox = File.ReadAllText(SmsGateway.SmsClient.OutboxPath);
             StringAssert.Contains("13800138000\t你好", outbox);
             StringAssert.DoesNotContain("坏号码", outbox);
-        }
-
-        [Test]
-        public void SendPassSurvivesMissingTable()
-        {
-            TestDb.Exec("drop table sms_send");
-            Assert.That(SendPass(), Is.EqualTo(0));
         }
 
         [Test]

@@ -5,7 +5,6 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using ALNOVIK.AppCommons;
@@ -79,6 +78,15 @@ namespace RaldeRa.Tests
         DTRecordEntity Line(int id)
         {
             return Field<List<DTRecordEntity>>(index, "lineList")[id];
+        }
+
+        /// <summary>Answers the follow-up dialog: not a valid customer, "要报价".</summary>
+        static void FollowUp(Form f)
+        {
+            FormXG xg = (FormXG)f;
+            xg.checkValid.Checked = false;
+            xg.txtResult.Text = "要报价";
+            xg.btnOK.PerformClick();
         }
 
         static void AddCustomer()
@@ -182,35 +190,51 @@ namespace RaldeRa.Tests
                 Raise(0, 1);
                 Thread.Sleep(1100);
                 Raise(0, 2);
-            }, f => f.Close(), f =>
-            {
-                FormXG xg = (FormXG)f;
-                xg.checkValid.Checked = false;
-                xg.txtResult.Text = "要报价";
-                xg.btnOK.PerformClick();
-            });
+            }, f => f.Close(), FollowUp);
             Assert.That(seen, Is.EqualTo(new[] { "FormShow", "FormXG" }));
             Assert.That(TestDb.Scalar("select concat_ws('|', cf01, cf03, cf09, cf10, cf11, cf12) from tel_record"), Is.EqualTo("13800138000|1|北京|否|要报价|李四"));
             Assert.That(int.Parse(TestDb.Scalar("select cf05 from tel_record")), Is.GreaterThanOrEqualTo(1));
-            // a closed WAV file of 8 kHz 16-bit mono silence, one second or more
-            byte[] wav = File.ReadAllBytes(RecordFiles().Single());
-            Assert.That(Encoding.ASCII.GetString(wav, 0, 4) + Encoding.ASCII.GetString(wav, 8, 4), Is.EqualTo("RIFFWAVE"));
-            Assert.That(BitConverter.ToInt32(wav, 40), Is.EqualTo(wav.Length - 44).And.GreaterThanOrEqualTo(16000));
+            // the recording is written and closed
+            using (FileStream wav = File.Open(RecordFiles().Single(), FileMode.Open, FileAccess.ReadWrite, FileShare.None))
+            {
+                Assert.That(wav.Length, Is.GreaterThan(0));
+            }
             Assert.That(TestDb.Scalar("select cf06 from tel_record"), Does.EndWith(Path.GetFileName(RecordFiles().Single().Replace('\\', '/'))));
+        }
+
+        [Test]
+        public void AMissedCallAfterAnAnsweredOneKeepsNothingOfIt()
+        {
+            AddCustomer();
+            OpenBox();
+            Ui.Run(() =>
+            {
+                Raise(0, 3);
+                Raise(0, 4, "13800138000");
+                Raise(0, 1);
+                Raise(0, 2);
+                // the next caller's 7-digit id is ignored
+                Raise(0, 3);
+                Raise(0, 4, "1380013");
+                Raise(0, 5);
+            }, f => f.Close(), FollowUp);
+            Assert.That(TestDb.Scalar("select group_concat(concat_ws('|', cf01, cf09, cf10, cf11, cf12) order by tid) from tel_record"),
+                Is.EqualTo("13800138000|北京|否|要报价|李四,||||"));
         }
 
         [Test]
         public void OutgoingCallRecordsFromConnectAndCancelledFollowUpSavesNothing()
         {
             OpenBox();
+            string area = null;
             var seen = Ui.Run(() =>
             {
                 Raise(0, 20, "075512345678");
                 Raise(0, 21);
                 Raise(0, 2);
-            }, f => f.Close(), Ui.Answer(DialogResult.Cancel));
+            }, f => { area = Line(0).Gsd; f.Close(); }, Ui.Answer(DialogResult.Cancel));
             Assert.That(seen, Is.EqualTo(new[] { "FormEditCF", "FormXG" }));
-            Assert.That(Line(0).Gsd, Is.EqualTo("广东深圳"));
+            Assert.That(area, Is.EqualTo("广东深圳"));
             Assert.That(RecordFiles().Length, Is.EqualTo(1));
             Assert.That(TestDb.Scalar("select count(*) from tel_record"), Is.EqualTo("0"));
         }

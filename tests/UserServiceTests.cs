@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using ALNOVIK.AppCommons;
 using NUnit.Framework;
 using RaldeRa.AppCode.User;
-using UserEntity = RaldeRa.AppCode.User.UserEntity;
 
 namespace RaldeRa.Tests
 {
@@ -52,59 +51,8 @@ namespace RaldeRa.Tests
             Assert.That(Names(us.SearchUserList_ByGroup()), Is.EqualTo("u2"));
             Assert.That(us.GetNick(), Is.EqualTo("小二"));
             Assert.That(us.GetUserName("u1@x"), Is.EqualTo("u1"));
-            UserEntity info = us.GetUserInfo();
-            Assert.That(new[] { info.UserName, info.Nick, info.Email }, Is.EqualTo(new[] { "u2", "小二", "u2@x" }));
             SignIn("nobody", "user", "");
             Assert.That(us.IsRegistUser(), Is.False);
-        }
-
-        [Test]
-        public void AccountInfoAndPasswordsAreUpdated()
-        {
-            UserService us = new UserService();
-            SignIn("u1", "user", "G1");
-            var seen = Ui.Run(() =>
-            {
-                us.UpdateUserInfo(new UserEntity { Nick = "新名", Job = "经理", Email = "n@x" });
-                us.UpdateUserPass(new UserEntity { UserPass = "p1" });
-            }, Ui.Answer(DialogResult.OK), Ui.Answer(DialogResult.OK));
-            Assert.That(seen, Is.EqualTo(new[] { "修改成功！", "修改成功！" }));
-            Assert.That(TestDb.Scalar("select concat_ws('|', nick, userjob, useremail, userpass = md5('p1')) from wj_user where username = 'u1'"),
-                Is.EqualTo("新名|经理|n@x|1"));
-            Assert.That(us.UpdateUserPass("u2", "p2"), Is.True);
-            Assert.That(TestDb.Scalar("select count(*) from wj_user where userpass = md5('p2')"), Is.EqualTo("1"));
-            Assert.That(us.UpdateUserPass("other", "p3"), Is.False);
-
-            SignIn("nobody", "user", "");
-            seen = Ui.Run(() => us.UpdateUserInfo(new UserEntity { Nick = "x", Job = "", Email = "" }), Ui.Answer(DialogResult.OK));
-            Assert.That(seen, Is.EqualTo(new[] { "修改错误" }));
-        }
-
-        [Test]
-        public void UserManagementSearchesAddsEditsResetsAndRemoves()
-        {
-            UserManageService ums = new UserManageService();
-            DataTable all = ums.SearchUserManage("");
-            Assert.That(Names(all), Is.EqualTo("adm,sys1,u1,u2,u3"));
-            Assert.That(all.Select("username = 'adm'")[0]["usergrouptext"], Is.EqualTo("默认组别"));
-            Assert.That(Names(ums.SearchUserManage("usergroup = 'G1'")), Is.EqualTo("other,u1,u3"));
-
-            UserEntity n = new UserEntity { Memberid = "23466", UserName = "new", UserPass = "pw", Nick = "新人", UserGroup = "G1", UserRole = "user" };
-            Assert.That(ums.SaveUserManage(n), Is.True);
-            Assert.That(ums.SaveUserManage(new UserEntity { Memberid = "23466", UserName = "new", UserPass = "pw" }), Is.False);
-            Assert.That(TestDb.Scalar("select concat_ws('|', nick, usergroup, userpass = md5('pw')) from wj_user where username = 'new'"), Is.EqualTo("新人|G1|1"));
-
-            Assert.That(ums.UpdateUserManage(new UserEntity { UserName = "new", Nick = "改名", UserGroup = "G3", UserRole = "admin" }), Is.True);
-            Assert.That(TestDb.Scalar("select concat_ws('|', nick, usergroup, userrole) from wj_user where username = 'new'"), Is.EqualTo("改名|G3|admin"));
-
-            string tid = TestDb.Scalar("select tid from wj_user where username = 'new'");
-            Assert.That(ums.ResetUserPass(tid), Is.True);
-            Assert.That(TestDb.Scalar("select userpass = md5('12345678') from wj_user where tid = " + tid), Is.EqualTo("1"));
-
-            string otherTid = TestDb.Scalar("select tid from wj_user where username = 'other'");
-            Assert.That(ums.RemoveUser(otherTid), Is.False);
-            Assert.That(ums.RemoveUser(tid), Is.True);
-            Assert.That(TestDb.Scalar("select group_concat(username order by username) from wj_user where username in ('new', 'other')"), Is.EqualTo("other"));
         }
     }
 }

@@ -137,7 +137,8 @@ CREATE TABLE cf_customer (
   KEY ix_cf02 (cf02)
 ) DEFAULT CHARSET = utf8mb4;
 
--- 列定义: the columns of a table as lists and forms show them (visible 1/0, by sortno)
+-- 列定义: the columns of a table as lists and forms show them (visible 1/0, by sortno); the
+-- customer's under the column editor's table value (19960)
 DROP TABLE IF EXISTS define_column;
 CREATE TABLE define_column (
   tid INT AUTO_INCREMENT PRIMARY KEY,
@@ -149,13 +150,13 @@ CREATE TABLE define_column (
   sortno INT NOT NULL DEFAULT 0
 ) DEFAULT CHARSET = utf8mb4;
 INSERT INTO define_column (tablename, field, caption, width, visible, sortno) VALUES
-  ('cf_customer', 'cf00', '客户编号', 100, 0, 0), ('cf_customer', 'cf01', '客户名称', 120, 1, 1),
-  ('cf_customer', 'cf02', '电话', 100, 1, 2), ('cf_customer', 'cf03', '手机', 100, 1, 3),
-  ('cf_customer', 'cf04', '单位', 150, 1, 4), ('cf_customer', 'cf05', '地址', 150, 1, 5),
-  ('cf_customer', 'cf06', '客户类型', 80, 1, 6), ('cf_customer', 'cf07', '客户来源', 80, 1, 7),
-  ('cf_customer', 'cf08', '邮箱', 120, 1, 8), ('cf_customer', 'cf09', 'QQ', 80, 1, 9),
-  ('cf_customer', 'cf10', '备注', 200, 1, 10), ('cf_customer', 'birthday', '生日', 80, 1, 11),
-  ('cf_customer', 'cf11', '序号', 50, 0, 12);
+  ('19960', 'cf00', '客户编号', 100, 0, 0), ('19960', 'cf01', '客户名称', 120, 1, 1),
+  ('19960', 'cf02', '电话', 100, 1, 2), ('19960', 'cf03', '手机', 100, 1, 3),
+  ('19960', 'cf04', '单位', 150, 1, 4), ('19960', 'cf05', '地址', 150, 1, 5),
+  ('19960', 'cf06', '客户类型', 80, 1, 6), ('19960', 'cf07', '客户来源', 80, 1, 7),
+  ('19960', 'cf08', '邮箱', 120, 1, 8), ('19960', 'cf09', 'QQ', 80, 1, 9),
+  ('19960', 'cf10', '备注', 200, 1, 10), ('19960', 'birthday', '生日', 80, 1, 11),
+  ('19960', 'cf11', '序号', 50, 0, 12);
 
 -- 通知: ntype the kind, mainkey the key it concerns (a customer's cf00 ...), noticedate when
 -- it is due, stat '' until handled, username whose notice it is
@@ -221,9 +222,9 @@ CREATE TABLE wn_group (
 INSERT INTO wn_group (wntype, groupname, groupcodes, sortno) VALUES
   (1, '客户管理', '18018,18036,18116', 1), (1, '营销服务', '18072,18092,18258', 2);
 -- 主窗体启动时读取的参数 (类别与名称即程序读取时的编码): alarm (on), clearing the
--- notices at start (off), page size
+-- notices at start (off), page size, the version (title and About)
 INSERT INTO sysparam (ptype, pname, pvalue) VALUES ('16594', '16618', '16702'),
-  ('16708', '16732', ''), ('16918', '16934', '20');
+  ('16708', '16732', ''), ('16918', '16934', '20'), ('16460', '16484', 'V1.0');
 
 -- 邮件: the emails sent to a customer (seeid = cf00) by username
 DROP TABLE IF EXISTS kh_email;

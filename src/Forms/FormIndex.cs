@@ -2202,6 +2202,8 @@ namespace RaldeRa.Forms
             dtEntity.PhyPath = string.Empty;
             dtEntity.Datasys = StringLookup.JuxGFhoTj(21520);
             dtEntity.Status = string.Empty;
+            dtEntity.TelNum = dtEntity.InTime = dtEntity.Gsd = dtEntity.CfName = string.Empty;
+            dtEntity.Isyx = dtEntity.Thresult = string.Empty;
         }
 
         /// <summary>

@@ -189,7 +189,7 @@ namespace RaldeRa.AppCode.User
             else
             {
                 MessageBox.Show("修改错误", "提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                return true;
+                return false;
             }
         }
 
@@ -217,7 +217,7 @@ namespace RaldeRa.AppCode.User
             else
             {
                 MessageBox.Show("修改错误", "提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                return true;
+                return false;
             }
         }
 

@@ -35,12 +35,10 @@ namespace ALNOVIK.AppCommons
         public string Email { get; set; } = "";
         public string Nick { get; set; } = "";
         public string Memberid { get; set; } = "";
-        public string TerminalId { get; set; } = "";
         public string UserGroup { get; set; } = "";
         public string UserGroupText { get; set; } = "";
         public string UserRole { get; set; } = "";
         public string UserRoleText { get; set; } = "";
-        public string UserRoleValue { get; set; } = "";
         public string Righttype { get; set; } = "";
         public string Rightscope { get; set; } = "";
         public string Rightmod { get; set; } = "";

@@ -1,17 +1,16 @@
 // Stand-in for the vendor framework's define services (ALNOVIK.AppDefine.AppCode): the debug
-// setting, the customer-edit hand-over and the system lists.
+// mode (off), the customer-edit hand-over and the system lists.
 using System.Data;
-using ALNOVIK.AppCommons.Common;
 using ALNOVIK.TService.AppCode.DAO;
 
 namespace ALNOVIK.AppDefine.AppCode
 {
     public static class ColumnService
     {
-        /// <summary>The main settings' debug key: "true" switches the debug log on.</summary>
+        // Always off: the debug mode skips the licence check, which stays in force.
         public static bool Enable_Debug()
         {
-            return QCommon.GetConfig("debug").Trim().ToLower() == "true";
+            return false;
         }
     }
 

@@ -11,6 +11,7 @@ namespace ALNOVIK.AppDefine.Forms
     {
         public TableGrid grid = new TableGrid();
         public Button btnSave = new Button();
+        public Button btnAdd = new Button();
         public Button btnClose = new Button();
         readonly string table;
         readonly string where;
@@ -38,8 +39,11 @@ namespace ALNOVIK.AppDefine.Forms
             btnSave.Name = "btnSave";
             btnSave.Text = "保存";
             btnSave.Click += (s, e) => Save();
+            btnAdd.Text = "新增";
+            btnAdd.Click += (s, e) => grid.AddRow();
             bar.Controls.Add(btnClose);
             bar.Controls.Add(btnSave);
+            bar.Controls.Add(btnAdd);
             Controls.Add(grid);
             Controls.Add(bar);
             Load += (s, e) => LoadRows();
@@ -66,12 +70,17 @@ namespace ALNOVIK.AppDefine.Forms
             }
         }
 
-        /// <summary>Writes the changes back, says how many rows, and reads the rows again.</summary>
-        protected virtual void Save()
+        /// <summary>
+        /// Writes the changes back, says how many rows, and reads the rows again; false when the
+        /// database refused a row.
+        /// </summary>
+        protected virtual bool Save()
         {
             int n = grid.SaveTable();
+            System.Data.DataTable changes = grid.Data == null ? null : grid.Data.GetChanges();
             MessageBox.Show(string.Format("已保存 {0} 条", n), "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
             LoadRows();
+            return changes == null || changes.Rows.Count == n;
         }
     }
 }

@@ -16,6 +16,8 @@ namespace ALNOVIK.AppDefine.Forms
         public TableGrid()
         {
             Dock = DockStyle.Fill;
+            // Mono's new-row line throws on the first row the user adds: rows come from AddRow
+            AllowUserToAddRows = false;
             AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.DisplayedCells;
             BackgroundColor = System.Drawing.Color.White;
         }
@@ -64,7 +66,16 @@ namespace ALNOVIK.AppDefine.Forms
             return true;
         }
 
-        /// <summary>Writes the grid's changes back; the number of rows written.</summary>
+        /// <summary>Adds an empty row to the bound table, to be written by SaveTable.</summary>
+        public void AddRow()
+        {
+            if (Data != null)
+            {
+                Data.Rows.Add(Data.NewRow());
+            }
+        }
+
+        /// <summary>Writes the grid's changes back (added rows left empty are dropped); the number of rows written.</summary>
         public int SaveTable()
         {
             if (Data == null)
@@ -72,6 +83,13 @@ namespace ALNOVIK.AppDefine.Forms
                 return 0;
             }
             EndEdit();
+            foreach (DataRow row in Data.Select("", "", DataViewRowState.Added))
+            {
+                if (IsEmpty(row))
+                {
+                    Data.Rows.Remove(row);
+                }
+            }
             string key = Data.Columns[0].ColumnName;
             int written = 0;
             foreach (DataRow row in Data.Rows)
@@ -118,6 +136,19 @@ namespace ALNOVIK.AppDefine.Forms
                 }
             }
             return written;
+        }
+
+        /// <summary>A row whose cells are all empty or their columns' defaults.</summary>
+        static bool IsEmpty(DataRow row)
+        {
+            foreach (DataColumn column in row.Table.Columns)
+            {
+                if (!row.IsNull(column) && row[column].ToString() != "" && !row[column].Equals(column.DefaultValue))
+                {
+                    return false;
+                }
+            }
+            return true;
         }
     }
 }

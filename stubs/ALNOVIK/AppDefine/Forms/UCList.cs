@@ -20,6 +20,7 @@ namespace ALNOVIK.AppDefine.Forms
         TableGrid grid = new TableGrid();
         ToolStrip toolBar = new ToolStrip();
         ToolStripLabel labTitle = new ToolStripLabel();
+        ToolStripButton btnAdd = new ToolStripButton("新增");
         ToolStripButton btnSave = new ToolStripButton("保存");
         ToolStripButton btnDelete = new ToolStripButton("删除");
         ToolStripButton btnSetup = new ToolStripButton("列设置");
@@ -29,13 +30,15 @@ namespace ALNOVIK.AppDefine.Forms
         public UCList()
         {
             table = FunctionParam.CurrentUseTable;
+            btnAdd.Name = "btnAdd";
             btnSave.Name = "btnSave";
             btnDelete.Name = "btnDelete";
             btnSetup.Name = "btnSetup";
+            btnAdd.Click += (s, e) => grid.AddRow();
             btnSave.Click += new EventHandler(btnSave_Click);
             btnDelete.Click += new EventHandler(btnDelete_Click);
             btnSetup.Click += new EventHandler(btnSetup_Click);
-            toolBar.Items.AddRange(new ToolStripItem[] { labTitle, new ToolStripButton("刷新", null, (s, e) => LoadList()), btnSave, btnDelete, btnSetup });
+            toolBar.Items.AddRange(new ToolStripItem[] { labTitle, new ToolStripButton("刷新", null, (s, e) => LoadList()), btnAdd, btnSave, btnDelete, btnSetup });
             grid.CellBeginEdit += new DataGridViewCellCancelEventHandler(grid_CellBeginEdit);
             Controls.Add(grid);
             Controls.Add(toolBar);
@@ -51,7 +54,7 @@ namespace ALNOVIK.AppDefine.Forms
         public void LoadList()
         {
             labTitle.Text = current_dbText;
-            grid.AllowUserToAddRows = define_addEnable;
+            btnAdd.Visible = define_addEnable;
             grid.AllowUserToDeleteRows = define_delEnable;
             btnSave.Visible = define_addEnable || define_editEnable || define_delEnable;
             btnDelete.Visible = define_delEnable;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using ALNOVIK.AppCommons;
-using ALNOVIK.TService.AppCode.DAO;
 
 namespace Com.KHSYS.AppCode.Customer
 {
@@ -31,7 +30,7 @@ namespace Com.KHSYS.AppCode.Customer
                 return;
             }
             this.Function = "CFService.GetAllFields";
-            this.JsonData = "{PatameterData:[{tablename:'cf_customer'}]}";
+            this.JsonData = "{PatameterData:[{tablename:'" + LookupText.StringLookup.JuxGFhoTj(19960) + "'}]}";
             DataTable dt = this.SearchList();
             if (dt == null)
             {
@@ -62,17 +61,13 @@ namespace Com.KHSYS.AppCode.Customer
         }
 
         /// <summary>
-        /// 客户列表: fields 为空时取全部字段, where 为 " and ..." 条件
+        /// 客户列表 (全部字段), where 为 " and ..." 条件
         /// </summary>
         public DataTable GetCFList(string fields, string where)
         {
-            if (string.IsNullOrEmpty(fields))
-            {
-                this.Function = "CFService.GetCFList";
-                this.JsonCondition = " where 1=1" + where;
-                return this.SearchList();
-            }
-            return ExecuteData.ExecuteTable("select " + fields + " from cf_customer where 1=1" + where);
+            this.Function = "CFService.GetCFList";
+            this.JsonCondition = " where 1=1" + where;
+            return this.SearchList();
         }
 
         /// <summary>序号 (cf11) 对应的客户, 没有时为 null</summary>

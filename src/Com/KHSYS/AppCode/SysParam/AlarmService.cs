@@ -5,7 +5,7 @@ using System.Data;
 namespace Com.KHSYS.AppCode.SysParam
 {
     /// <summary>
-    /// 提醒服务: 生成今天的回访提醒和客户生日提醒(kh_notice), 每天每位客户一条
+    /// 提醒服务: 生成今天的回访提醒和客户生日提醒(kh_notice), 每天一次
     /// </summary>
     public class AlarmService : ALNOVIK.TService.AppCode.Rule.BusinessRule
     {
@@ -13,7 +13,7 @@ namespace Com.KHSYS.AppCode.SysParam
         public static List<string> lstAlarm = new List<string>();
 
         /// <summary>
-        /// 回访提醒: 下次回访日期(kh_see.nextdate)是今天的回访, 每位客户一条通知;
+        /// 回访提醒: 下次回访日期(kh_see.nextdate)是今天的回访, 每条回访一条通知;
         /// 类型取首页"今日回访"列表所查的类型, 今天已生成的不再生成
         /// </summary>
         public void CreateAlertNotice()

@@ -1,6 +1,6 @@
 // Stand-in for the vendor framework's column editor (ALNOVIK.AppDefine.Forms.Column.FormColumn):
 // the column definitions (define_column) of FunctionParam.CurrentUseTable, edited and saved back;
-// closes with OK when saved.
+// closes with OK when every row was saved.
 using System.Collections.Generic;
 using System.Windows.Forms;
 using ALNOVIK.AppCommons;
@@ -15,10 +15,14 @@ namespace ALNOVIK.AppDefine.Forms.Column
         {
         }
 
-        protected override void Save()
+        protected override bool Save()
         {
-            grid.SaveTable();
-            DialogResult = DialogResult.OK;
+            bool saved = base.Save();
+            if (saved)
+            {
+                DialogResult = DialogResult.OK;
+            }
+            return saved;
         }
     }
 }
