@@ -138,7 +138,10 @@ namespace RaldeRa.Tests
             list.Grid.Rows[1].Selected = true;
             bar.Items["btnDelete"].PerformClick();
             list.Grid.Data.Rows[0]["quantity"] = 9;
-            list.Grid.Data.Rows.Add(DBNull.Value, "", "", "垫片", 2);
+            bar.Items["btnAdd"].PerformClick();
+            DataRow added = list.Grid.Data.Rows[list.Grid.Data.Rows.Count - 1];
+            added["partname"] = "垫片";
+            added["quantity"] = 2;
             Assert.That(Ui.Run(() => bar.Items["btnSave"].PerformClick(), Ui.Answer(DialogResult.OK)), Is.EqualTo(new[] { "已保存 3 条" }));
             Assert.That(TestDb.Scalar("select group_concat(partname, quantity order by tid) from jxc_store"), Is.EqualTo("螺丝9,垫片2"));
             Assert.That(Ui.Run(() => bar.Items["btnSetup"].PerformClick(), f => f.Close()), Is.EqualTo(new[] { "FormColumn" }));
@@ -148,9 +151,9 @@ namespace RaldeRa.Tests
             list = DefineList(Shown());
             list.Grid.CurrentCell = list.Grid.Rows[0].Cells["quantity"];
             Assert.That(list.Grid.BeginEdit(false), Is.False);
-            Assert.That(list.Grid.AllowUserToAddRows || list.Grid.AllowUserToDeleteRows, Is.False);
+            Assert.That(list.Grid.AllowUserToDeleteRows, Is.False);
             bar = list.Controls.OfType<ToolStrip>().First();
-            Assert.That(bar.Items["btnSave"].Available || bar.Items["btnSetup"].Available, Is.False);
+            Assert.That(bar.Items["btnAdd"].Available || bar.Items["btnSave"].Available || bar.Items["btnSetup"].Available, Is.False);
 
             FunctionParam.userEntity.Righttype = "";
             Call("ShowDefineModule", "jxc_store");
