@@ -51,6 +51,11 @@ namespace RaldeRa.Tests
             Assert.That(Names(us.SearchUserList_ByGroup()), Is.EqualTo("u2"));
             Assert.That(us.GetNick(), Is.EqualTo("小二"));
             Assert.That(us.GetUserName("u1@x"), Is.EqualTo("u1"));
+            // a name with a quote signs in and is then read back; a login without "save password" keeps no password
+            TestDb.Exec("insert into wj_user(memberid, username, userpass, nick, usergroup, userrole, deleted) values ('23466', 'o''neil', md5('a'), '小欧', 'G1', 'user', 'false')");
+            Assert.That(us.UserLogin(new RaldeRa.AppCode.User.UserEntity { UserName = "o'neil", UserPass = "a", Tid = "false" }), Is.True);
+            Assert.That(FunctionParam.userEntity.Nick + "|" + ALNOVIK.AppCommons.Common.QCommon.GetUserConfig("password"), Is.EqualTo("小欧|"));
+            Assert.That(Names(us.SearchUserList_ByGroup()) + "|" + us.GetNick() + "|" + us.IsRegistUser(), Is.EqualTo("o'neil|小欧|True"));
             SignIn("nobody", "user", "");
             Assert.That(us.IsRegistUser(), Is.False);
         }

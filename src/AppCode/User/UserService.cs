@@ -49,7 +49,8 @@ namespace RaldeRa.AppCode.User
         public bool IsRegistUser()
         {
             this.Function = "UserService.IsRegistUser";
-            this.JsonCondition = " where memberid='" + FunctionParam.Memberid + "' and username = '" + FunctionParam.UserName + "'";
+            this.JsonCondition = " where memberid=@memberid and username=@username";
+            this.JsonData = this.ObjectToJson(new { memberid = FunctionParam.Memberid, username = FunctionParam.UserName });
             DataTable dt = this.SearchList();
             if (dt != null && dt.Rows.Count > 0)
             {
@@ -79,21 +80,22 @@ namespace RaldeRa.AppCode.User
         public DataTable SearchUserList_ByGroup()
         {
             this.Function = "UserService.SearchUserList_ByGroup";
-            string sqlPart = "memberid='" + FunctionParam.Memberid + "' and (Deleted='false' or Deleted is null or Deleted='') ";
+            string sqlPart = "memberid=@memberid and (Deleted='false' or Deleted is null or Deleted='') ";
             if (FunctionParam.userEntity.UserRole.Equals("sys"))
             {
 
             }
             else if (FunctionParam.userEntity.UserRole.Equals("admin"))
             {
-                string usergrouptext = string.Format("(Rightscope like '%{0}%' or UserName = '{1}')", FunctionParam.userEntity.Rightscope.Replace("|", "%' or Rightscope like '%"), FunctionParam.UserName);
+                string usergrouptext = string.Format("(Rightscope like '%{0}%' or UserName = @username)", FunctionParam.userEntity.Rightscope.Replace("|", "%' or Rightscope like '%"));
                 sqlPart = string.Format(@"{0} and {1}", sqlPart, usergrouptext);
             }
             else
             {
-                sqlPart = string.Format(@"username = '{0}'", FunctionParam.UserName);
+                sqlPart = string.Format(@"{0} and username = @username", sqlPart);
             }
             this.JsonCondition = "where" + string.Format(@" ({0})", sqlPart);
+            this.JsonData = this.ObjectToJson(new { memberid = FunctionParam.Memberid, username = FunctionParam.UserName });
             DataTable dt = this.SearchList();
             return dt;
         }
@@ -121,7 +123,7 @@ namespace RaldeRa.AppCode.User
                 var pwd = dt.Rows[0][ZZConstant.Field_UserPass].ToString();
                 if (objUser.UserPass.Equals(pwd))
                 {
-                    FunctionParam.userEntity.UserPass = objUser.UserPass = ALNOVIK.AppCommons.Common.Base64.EncodeBase64(UserPassText);
+                    FunctionParam.userEntity.UserPass = objUser.UserPass = "true".Equals(objUser.Tid) ? ALNOVIK.AppCommons.Common.Base64.EncodeBase64(UserPassText) : string.Empty;
                     FunctionParam.UserName = objUser.UserName;
 
                     UserExists();
@@ -148,7 +150,8 @@ namespace RaldeRa.AppCode.User
         private void UserExists()
         {
             RaldeRa.AppCode.User.UserManageService ums = new RaldeRa.AppCode.User.UserManageService();
-            string condition = string.Format(@"memberid='{0}' and username='{1}'", FunctionParam.Memberid, FunctionParam.UserName);
+            string condition = "memberid=@memberid and username=@username";
+            ums.JsonData = ums.ObjectToJson(new { memberid = FunctionParam.Memberid, username = FunctionParam.UserName });
             DataTable dt = ums.SearchUserManage(condition);
 
             if (dt != null && dt.Rows.Count > 0)
@@ -178,8 +181,10 @@ namespace RaldeRa.AppCode.User
         public bool UpdateUserInfo(UserEntity objUser)
         {
             this.Function = "UserService.UpdateUserInfo";
+            objUser.Memberid = FunctionParam.Memberid;
+            objUser.UserName = FunctionParam.UserName;
             this.JsonData = this.ObjectToJson(objUser);
-            this.JsonCondition = "where memberid='" + FunctionParam.Memberid + "' and username = '" + FunctionParam.UserName + "'";
+            this.JsonCondition = "where memberid=@Memberid and username=@UserName";
             int nRtn = this.ExecuteDatabase();
             if (nRtn > 0)
             {
@@ -206,8 +211,10 @@ namespace RaldeRa.AppCode.User
             {
                 objUser.UserPass = MD5.HashString(objUser.UserPass);
             }
+            objUser.Memberid = FunctionParam.Memberid;
+            objUser.UserName = FunctionParam.UserName;
             this.JsonData = this.ObjectToJson(objUser);
-            this.JsonCondition = "where memberid='" + FunctionParam.Memberid + "' and username = '" + FunctionParam.UserName + "'";
+            this.JsonCondition = "where memberid=@Memberid and username=@UserName";
             nRtn = this.ExecuteDatabase();
             if (nRtn > 0)
             {
@@ -255,7 +262,8 @@ namespace RaldeRa.AppCode.User
             UserEntity objUser = new UserEntity();
 
             this.Function = "UserService.GetUserInfo";
-            this.JsonCondition = "where memberid='" + FunctionParam.Memberid + "' and username='" + FunctionParam.UserName + "'";
+            this.JsonCondition = "where memberid=@memberid and username=@username";
+            this.JsonData = this.ObjectToJson(new { memberid = FunctionParam.Memberid, username = FunctionParam.UserName });
             DataTable dt = this.SearchList();
             if (dt != null && dt.Rows.Count > 0)
             {
@@ -274,7 +282,7 @@ namespace RaldeRa.AppCode.User
         /// <returns>用户昵称</returns>
         public string GetNick()
         {
-            string Nick = this.GetInfo("nick","wj_user",string.Format ("where username = '{0}'", FunctionParam.UserName)); 
+            string Nick = this.GetInfo("nick","wj_user",string.Format ("where username = '{0}'", EscapeSql(FunctionParam.UserName))); 
             return Nick;
         }
 

@@ -9,7 +9,7 @@ namespace RaldeRa.Forms.User
     {
         // 拖动窗体必须的
         public const int WM_SYSCOMMAND = 0x0112;
-        public const int SC_MOVE = 0xF012; // 移动窗体
+        public const int SC_MOVE = 0xF010; // 移动窗体
         public const int HTCAPTION = 2;    // 拖动位置
 
         private System.Windows.Forms.CheckBox checkBoxSavePass;
@@ -323,7 +323,7 @@ namespace RaldeRa.Forms.User
             {
                 this.Hide();
                 Com.KHSYS.AppCode.NewSys.NewService nr = new Com.KHSYS.AppCode.NewSys.NewService();
-                ALNOVIK.AppCommons.FunctionParam.userCode = DateTime.Now.ToString("yyyyMMddHHmmssms");
+                ALNOVIK.AppCommons.FunctionParam.userCode = DateTime.Now.ToString("yyyyMMddHHmmssfff");
                 nr.ProSql(string.Format("exec proAddSys '{0}','{1}'", ALNOVIK.AppCommons.FunctionParam.userCode, (ALNOVIK.AppCommons.FunctionParam.userEntity.UserName ?? string.Empty).Replace("'", "''")));
 
                 ALNOVIK.AppCommons.Common.QCommon.SetXmlNode("dbserver", ALNOVIK.TService.AppCode.DAO.ExecuteData.dbserver);
