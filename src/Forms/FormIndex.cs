@@ -2099,8 +2099,8 @@ namespace RaldeRa.Forms
                 }
                 catch
                 {
-                    // Any exception from the query aborts this same thread, which ends the loop.
-                    loginCheckThread.Abort();
+                    // A failed check is tried again at the next round.
+                    Thread.Sleep(10000);
                 }
             }
         }
@@ -2175,10 +2175,9 @@ namespace RaldeRa.Forms
 
         private void InitLineEntities()
         {
-            // Only two line entities are created, with LineId 0 and 1, whatever channel count the
-            // device reports.
+            // One line entity per channel the device reports, with LineId equal to the channel id.
             lineList.Clear();
-            for (int i = 0; i < 2; i++)
+            for (int i = 0; i < BriSDKLib.QNV_DevInfo(-1, 7); i++)
             {
                 DTRecordEntity entity = new DTRecordEntity();
                 entity.LineId = i;
@@ -2450,12 +2449,14 @@ namespace RaldeRa.Forms
                 Com.KHSYS.AppCode.Customer.CFService.cf_seeid = dt.Rows[0]["cf00"].ToString();
                 Com.KHSYS.Forms.Customer.FormShow frm = new Com.KHSYS.Forms.Customer.FormShow();
                 frm.ShowDialog();
+                frm.Dispose();
             }
             else
             {
                 Com.KHSYS.Forms.Customer.FormEditCF _frm = new Com.KHSYS.Forms.Customer.FormEditCF();
                 _frm.iniTel = phonenumber;
                 _frm.ShowDialog();
+                _frm.Dispose();
             }
             return carestatus;
         }

@@ -16,7 +16,7 @@ namespace RaldeRa.Forms
 
         // 拖动窗体必须的
         public const int WM_SYSCOMMAND = 0x0112;
-        public const int SC_MOVE = 0xF012; // 移动窗体
+        public const int SC_MOVE = 0xF010; // 移动窗体
         public const int HTCAPTION = 2;    // 拖动位置
 
         private System.ComponentModel.IContainer components = null;

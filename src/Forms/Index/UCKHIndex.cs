@@ -35,11 +35,11 @@ namespace RaldeRa.Forms.Index
             int offsetX;
             int offsetY;
 
-            // The splitter is pinned to 210 on every resize. The Width > 0 guard skips the
-            // assignment while the control has no width, for example when minimized, because
-            // SplitContainer throws if the distance does not fit its current size.
+            // The splitter is pinned to 210 on every resize. The width guard skips the
+            // assignment while 210, the splitter and the second panel's minimum do not fit, for
+            // example when minimized, because SplitContainer throws if the distance does not fit.
             if (this.splitContainer1.SplitterDistance != 210
-                && this.splitContainer1.Width > 0)
+                && this.splitContainer1.Width >= 210 + this.splitContainer1.SplitterWidth + this.splitContainer1.Panel2MinSize)
             {
                 this.splitContainer1.SplitterDistance = 210;
             }
@@ -380,6 +380,7 @@ namespace RaldeRa.Forms.Index
                 // stays set for any later FormShow.
                 FormShow.act = LookupText.StringLookup.JuxGFhoTj(6696);
                 f.ShowDialog();
+                f.Dispose();
                 f = null;
             }
         }
