@@ -79,7 +79,7 @@ namespace RaldeRa.Tests
         public void SectionsFollowTheTabCodesAndTheAlarmShows()
         {
             ShowHome("7054,7072,7098");
-            Assert.That(((Label)Field(home, "insureOk")).Text, Is.EqualTo("0"));
+            Assert.That(((Label)Field(home, "customerCount1")).Text, Is.EqualTo("0"));
             Assert.That(((Control)Field(home, "panelCustomer")).Visible, Is.True);
             Assert.That(((DataGridView)Field(home, "dgList_Visit")).Columns.Count, Is.EqualTo(12));
             Assert.That(((DataGridView)Field(home, "dgList_Notice")).Columns.Count, Is.EqualTo(7));

@@ -15,9 +15,9 @@ namespace RaldeRa.Forms.Index
 
         private Label dealCount1;
         private Label dealCount2;
-        private Label weClubNop2;
-        private Label weClubOut2;
-        private Label weClubNot2;
+        private Label visitCount3;
+        private Label visitCount2;
+        private Label visitCount1;
         private Label label1;
         private DataGridView dgList_Visit;
         private TextBox noticeText;
@@ -26,19 +26,19 @@ namespace RaldeRa.Forms.Index
         private Panel panelList;
         private Label visitTitle;
         private Panel visitTitlePanel;
-        private Label hosOut1;
-        private Label weClubNop1;
-        private Label hosOut2;
+        private Label visitCaption1;
+        private Label visitCaption2;
+        private Label visitCaption3;
         private Label dealUnit2;
-        private Label hosLabel;
-        private Label weClubOut1;
-        private Label visitLabel;
-        private Label weClubOut3;
+        private Label dealCaption;
+        private Label visitUnit1;
+        private Label visitUnit2;
+        private Label visitUnit3;
         private Label dealUnit1;
         private Panel panelVisit;
-        private Label labelNop;
-        private Label labelNot;
-        private Label insureNo;
+        private Label customerCaption5;
+        private Label customerCaption4;
+        private Label customerCount4;
         private Label customerCount5;
         private Label customerUnit2;
         private Label customerUnit3;
@@ -48,8 +48,8 @@ namespace RaldeRa.Forms.Index
         private Label customerCount3;
         private Label customerCaption2;
         private Label customerCount2;
-        private Label labelOk;
-        private Label insureOk;
+        private Label customerCaption1;
+        private Label customerCount1;
         private Panel customerTitlePanel;
         private Panel panelSpacer;
         private Label visitGridTitle;
@@ -88,15 +88,15 @@ namespace RaldeRa.Forms.Index
             this.panelNotice = new System.Windows.Forms.Panel();
             this.noticeLabel = new System.Windows.Forms.Label();
             this.panelVisit = new System.Windows.Forms.Panel();
-            this.weClubOut3 = new System.Windows.Forms.Label();
-            this.visitLabel = new System.Windows.Forms.Label();
-            this.weClubOut1 = new System.Windows.Forms.Label();
-            this.weClubNop2 = new System.Windows.Forms.Label();
-            this.hosOut2 = new System.Windows.Forms.Label();
-            this.weClubOut2 = new System.Windows.Forms.Label();
-            this.weClubNop1 = new System.Windows.Forms.Label();
-            this.weClubNot2 = new System.Windows.Forms.Label();
-            this.hosOut1 = new System.Windows.Forms.Label();
+            this.visitUnit3 = new System.Windows.Forms.Label();
+            this.visitUnit2 = new System.Windows.Forms.Label();
+            this.visitUnit1 = new System.Windows.Forms.Label();
+            this.visitCount3 = new System.Windows.Forms.Label();
+            this.visitCaption3 = new System.Windows.Forms.Label();
+            this.visitCount2 = new System.Windows.Forms.Label();
+            this.visitCaption2 = new System.Windows.Forms.Label();
+            this.visitCount1 = new System.Windows.Forms.Label();
+            this.visitCaption1 = new System.Windows.Forms.Label();
             this.visitTitlePanel = new System.Windows.Forms.Panel();
             this.visitTitle = new System.Windows.Forms.Label();
             this.panelCustomer = new System.Windows.Forms.Panel();
@@ -104,22 +104,22 @@ namespace RaldeRa.Forms.Index
             this.dealCount2 = new System.Windows.Forms.Label();
             this.dealUnit1 = new System.Windows.Forms.Label();
             this.dealCount1 = new System.Windows.Forms.Label();
-            this.hosLabel = new System.Windows.Forms.Label();
+            this.dealCaption = new System.Windows.Forms.Label();
             this.customerUnit4 = new System.Windows.Forms.Label();
             this.customerUnit5 = new System.Windows.Forms.Label();
             this.customerUnit3 = new System.Windows.Forms.Label();
             this.customerUnit2 = new System.Windows.Forms.Label();
             this.customerUnit1 = new System.Windows.Forms.Label();
             this.customerCount5 = new System.Windows.Forms.Label();
-            this.insureNo = new System.Windows.Forms.Label();
-            this.labelNot = new System.Windows.Forms.Label();
-            this.labelNop = new System.Windows.Forms.Label();
+            this.customerCount4 = new System.Windows.Forms.Label();
+            this.customerCaption4 = new System.Windows.Forms.Label();
+            this.customerCaption5 = new System.Windows.Forms.Label();
             this.customerCount3 = new System.Windows.Forms.Label();
             this.customerCaption3 = new System.Windows.Forms.Label();
             this.customerCount2 = new System.Windows.Forms.Label();
             this.customerCaption2 = new System.Windows.Forms.Label();
-            this.insureOk = new System.Windows.Forms.Label();
-            this.labelOk = new System.Windows.Forms.Label();
+            this.customerCount1 = new System.Windows.Forms.Label();
+            this.customerCaption1 = new System.Windows.Forms.Label();
             this.customerTitlePanel = new System.Windows.Forms.Panel();
             this.panel5 = new System.Windows.Forms.Panel();
             this.picMain = new System.Windows.Forms.PictureBox();
@@ -229,125 +229,125 @@ namespace RaldeRa.Forms.Index
             // 
             // panelVisit
             // 
-            this.panelVisit.Controls.Add(this.weClubOut3);
-            this.panelVisit.Controls.Add(this.visitLabel);
-            this.panelVisit.Controls.Add(this.weClubOut1);
-            this.panelVisit.Controls.Add(this.weClubNop2);
-            this.panelVisit.Controls.Add(this.hosOut2);
-            this.panelVisit.Controls.Add(this.weClubOut2);
-            this.panelVisit.Controls.Add(this.weClubNop1);
-            this.panelVisit.Controls.Add(this.weClubNot2);
-            this.panelVisit.Controls.Add(this.hosOut1);
+            this.panelVisit.Controls.Add(this.visitUnit3);
+            this.panelVisit.Controls.Add(this.visitUnit2);
+            this.panelVisit.Controls.Add(this.visitUnit1);
+            this.panelVisit.Controls.Add(this.visitCount3);
+            this.panelVisit.Controls.Add(this.visitCaption3);
+            this.panelVisit.Controls.Add(this.visitCount2);
+            this.panelVisit.Controls.Add(this.visitCaption2);
+            this.panelVisit.Controls.Add(this.visitCount1);
+            this.panelVisit.Controls.Add(this.visitCaption1);
             this.panelVisit.Dock = System.Windows.Forms.DockStyle.Top;
             this.panelVisit.Location = new System.Drawing.Point(0, 286);
             this.panelVisit.Name = LookupText.StringLookup.JuxGFhoTj(7326);
             this.panelVisit.Size = new System.Drawing.Size(247, 120);
             this.panelVisit.TabIndex = 6;
             // 
-            // weClubOut3
+            // visitUnit3
             // 
-            this.weClubOut3.BackColor = System.Drawing.Color.Transparent;
-            this.weClubOut3.Font = new System.Drawing.Font(LookupText.StringLookup.JuxGFhoTj(7342), 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.weClubOut3.ForeColor = System.Drawing.Color.SteelBlue;
-            this.weClubOut3.Location = new System.Drawing.Point(178, 76);
-            this.weClubOut3.Name = LookupText.StringLookup.JuxGFhoTj(7350);
-            this.weClubOut3.Size = new System.Drawing.Size(38, 17);
-            this.weClubOut3.TabIndex = 22;
-            this.weClubOut3.Text = LookupText.StringLookup.JuxGFhoTj(7368);
-            this.weClubOut3.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.visitUnit3.BackColor = System.Drawing.Color.Transparent;
+            this.visitUnit3.Font = new System.Drawing.Font(LookupText.StringLookup.JuxGFhoTj(7342), 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.visitUnit3.ForeColor = System.Drawing.Color.SteelBlue;
+            this.visitUnit3.Location = new System.Drawing.Point(178, 76);
+            this.visitUnit3.Name = LookupText.StringLookup.JuxGFhoTj(7350);
+            this.visitUnit3.Size = new System.Drawing.Size(38, 17);
+            this.visitUnit3.TabIndex = 22;
+            this.visitUnit3.Text = LookupText.StringLookup.JuxGFhoTj(7368);
+            this.visitUnit3.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
-            // visitLabel
+            // visitUnit2
             // 
-            this.visitLabel.BackColor = System.Drawing.Color.Transparent;
-            this.visitLabel.Font = new System.Drawing.Font(LookupText.StringLookup.JuxGFhoTj(7374), 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.visitLabel.ForeColor = System.Drawing.Color.SteelBlue;
-            this.visitLabel.Location = new System.Drawing.Point(178, 47);
-            this.visitLabel.Name = LookupText.StringLookup.JuxGFhoTj(7382);
-            this.visitLabel.Size = new System.Drawing.Size(38, 17);
-            this.visitLabel.TabIndex = 21;
-            this.visitLabel.Text = LookupText.StringLookup.JuxGFhoTj(7400);
-            this.visitLabel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.visitUnit2.BackColor = System.Drawing.Color.Transparent;
+            this.visitUnit2.Font = new System.Drawing.Font(LookupText.StringLookup.JuxGFhoTj(7374), 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.visitUnit2.ForeColor = System.Drawing.Color.SteelBlue;
+            this.visitUnit2.Location = new System.Drawing.Point(178, 47);
+            this.visitUnit2.Name = LookupText.StringLookup.JuxGFhoTj(7382);
+            this.visitUnit2.Size = new System.Drawing.Size(38, 17);
+            this.visitUnit2.TabIndex = 21;
+            this.visitUnit2.Text = LookupText.StringLookup.JuxGFhoTj(7400);
+            this.visitUnit2.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
-            // weClubOut1
+            // visitUnit1
             // 
-            this.weClubOut1.BackColor = System.Drawing.Color.Transparent;
-            this.weClubOut1.Font = new System.Drawing.Font(LookupText.StringLookup.JuxGFhoTj(7406), 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.weClubOut1.ForeColor = System.Drawing.Color.SteelBlue;
-            this.weClubOut1.Location = new System.Drawing.Point(178, 19);
-            this.weClubOut1.Name = LookupText.StringLookup.JuxGFhoTj(7414);
-            this.weClubOut1.Size = new System.Drawing.Size(38, 17);
-            this.weClubOut1.TabIndex = 20;
-            this.weClubOut1.Text = LookupText.StringLookup.JuxGFhoTj(7432);
-            this.weClubOut1.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.visitUnit1.BackColor = System.Drawing.Color.Transparent;
+            this.visitUnit1.Font = new System.Drawing.Font(LookupText.StringLookup.JuxGFhoTj(7406), 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.visitUnit1.ForeColor = System.Drawing.Color.SteelBlue;
+            this.visitUnit1.Location = new System.Drawing.Point(178, 19);
+            this.visitUnit1.Name = LookupText.StringLookup.JuxGFhoTj(7414);
+            this.visitUnit1.Size = new System.Drawing.Size(38, 17);
+            this.visitUnit1.TabIndex = 20;
+            this.visitUnit1.Text = LookupText.StringLookup.JuxGFhoTj(7432);
+            this.visitUnit1.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
-            // weClubNop2
+            // visitCount3
             // 
-            this.weClubNop2.BackColor = System.Drawing.Color.WhiteSmoke;
-            this.weClubNop2.Font = new System.Drawing.Font(LookupText.StringLookup.JuxGFhoTj(7438), 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.weClubNop2.ForeColor = System.Drawing.Color.Purple;
-            this.weClubNop2.Location = new System.Drawing.Point(102, 76);
-            this.weClubNop2.Name = LookupText.StringLookup.JuxGFhoTj(7446);
-            this.weClubNop2.Size = new System.Drawing.Size(70, 17);
-            this.weClubNop2.TabIndex = 15;
-            this.weClubNop2.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.visitCount3.BackColor = System.Drawing.Color.WhiteSmoke;
+            this.visitCount3.Font = new System.Drawing.Font(LookupText.StringLookup.JuxGFhoTj(7438), 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.visitCount3.ForeColor = System.Drawing.Color.Purple;
+            this.visitCount3.Location = new System.Drawing.Point(102, 76);
+            this.visitCount3.Name = LookupText.StringLookup.JuxGFhoTj(7446);
+            this.visitCount3.Size = new System.Drawing.Size(70, 17);
+            this.visitCount3.TabIndex = 15;
+            this.visitCount3.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
-            // hosOut2
+            // visitCaption3
             // 
-            this.hosOut2.BackColor = System.Drawing.Color.Transparent;
-            this.hosOut2.Font = new System.Drawing.Font(LookupText.StringLookup.JuxGFhoTj(7472), 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.hosOut2.ForeColor = System.Drawing.Color.SteelBlue;
-            this.hosOut2.Location = new System.Drawing.Point(15, 76);
-            this.hosOut2.Name = LookupText.StringLookup.JuxGFhoTj(7480);
-            this.hosOut2.Size = new System.Drawing.Size(81, 17);
-            this.hosOut2.TabIndex = 14;
-            this.hosOut2.Text = LookupText.StringLookup.JuxGFhoTj(7498);
-            this.hosOut2.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.visitCaption3.BackColor = System.Drawing.Color.Transparent;
+            this.visitCaption3.Font = new System.Drawing.Font(LookupText.StringLookup.JuxGFhoTj(7472), 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.visitCaption3.ForeColor = System.Drawing.Color.SteelBlue;
+            this.visitCaption3.Location = new System.Drawing.Point(15, 76);
+            this.visitCaption3.Name = LookupText.StringLookup.JuxGFhoTj(7480);
+            this.visitCaption3.Size = new System.Drawing.Size(81, 17);
+            this.visitCaption3.TabIndex = 14;
+            this.visitCaption3.Text = LookupText.StringLookup.JuxGFhoTj(7498);
+            this.visitCaption3.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
-            // weClubOut2
+            // visitCount2
             // 
-            this.weClubOut2.BackColor = System.Drawing.Color.WhiteSmoke;
-            this.weClubOut2.Font = new System.Drawing.Font(LookupText.StringLookup.JuxGFhoTj(7512), 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.weClubOut2.ForeColor = System.Drawing.Color.Purple;
-            this.weClubOut2.Location = new System.Drawing.Point(102, 47);
-            this.weClubOut2.Name = LookupText.StringLookup.JuxGFhoTj(7520);
-            this.weClubOut2.Size = new System.Drawing.Size(70, 17);
-            this.weClubOut2.TabIndex = 13;
-            this.weClubOut2.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.visitCount2.BackColor = System.Drawing.Color.WhiteSmoke;
+            this.visitCount2.Font = new System.Drawing.Font(LookupText.StringLookup.JuxGFhoTj(7512), 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.visitCount2.ForeColor = System.Drawing.Color.Purple;
+            this.visitCount2.Location = new System.Drawing.Point(102, 47);
+            this.visitCount2.Name = LookupText.StringLookup.JuxGFhoTj(7520);
+            this.visitCount2.Size = new System.Drawing.Size(70, 17);
+            this.visitCount2.TabIndex = 13;
+            this.visitCount2.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
-            // weClubNop1
+            // visitCaption2
             // 
-            this.weClubNop1.BackColor = System.Drawing.Color.Transparent;
-            this.weClubNop1.Font = new System.Drawing.Font(LookupText.StringLookup.JuxGFhoTj(7548), 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.weClubNop1.ForeColor = System.Drawing.Color.SteelBlue;
-            this.weClubNop1.Location = new System.Drawing.Point(15, 47);
-            this.weClubNop1.Name = LookupText.StringLookup.JuxGFhoTj(7556);
-            this.weClubNop1.Size = new System.Drawing.Size(81, 17);
-            this.weClubNop1.TabIndex = 12;
-            this.weClubNop1.Text = LookupText.StringLookup.JuxGFhoTj(7574);
-            this.weClubNop1.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.visitCaption2.BackColor = System.Drawing.Color.Transparent;
+            this.visitCaption2.Font = new System.Drawing.Font(LookupText.StringLookup.JuxGFhoTj(7548), 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.visitCaption2.ForeColor = System.Drawing.Color.SteelBlue;
+            this.visitCaption2.Location = new System.Drawing.Point(15, 47);
+            this.visitCaption2.Name = LookupText.StringLookup.JuxGFhoTj(7556);
+            this.visitCaption2.Size = new System.Drawing.Size(81, 17);
+            this.visitCaption2.TabIndex = 12;
+            this.visitCaption2.Text = LookupText.StringLookup.JuxGFhoTj(7574);
+            this.visitCaption2.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
-            // weClubNot2
+            // visitCount1
             // 
-            this.weClubNot2.BackColor = System.Drawing.Color.WhiteSmoke;
-            this.weClubNot2.Font = new System.Drawing.Font(LookupText.StringLookup.JuxGFhoTj(7588), 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.weClubNot2.ForeColor = System.Drawing.Color.Purple;
-            this.weClubNot2.Location = new System.Drawing.Point(102, 19);
-            this.weClubNot2.Name = LookupText.StringLookup.JuxGFhoTj(7596);
-            this.weClubNot2.Size = new System.Drawing.Size(70, 17);
-            this.weClubNot2.TabIndex = 9;
-            this.weClubNot2.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.visitCount1.BackColor = System.Drawing.Color.WhiteSmoke;
+            this.visitCount1.Font = new System.Drawing.Font(LookupText.StringLookup.JuxGFhoTj(7588), 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.visitCount1.ForeColor = System.Drawing.Color.Purple;
+            this.visitCount1.Location = new System.Drawing.Point(102, 19);
+            this.visitCount1.Name = LookupText.StringLookup.JuxGFhoTj(7596);
+            this.visitCount1.Size = new System.Drawing.Size(70, 17);
+            this.visitCount1.TabIndex = 9;
+            this.visitCount1.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
-            // hosOut1
+            // visitCaption1
             // 
-            this.hosOut1.BackColor = System.Drawing.Color.Transparent;
-            this.hosOut1.Font = new System.Drawing.Font(LookupText.StringLookup.JuxGFhoTj(7622), 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.hosOut1.ForeColor = System.Drawing.Color.SteelBlue;
-            this.hosOut1.Location = new System.Drawing.Point(15, 19);
-            this.hosOut1.Name = LookupText.StringLookup.JuxGFhoTj(7630);
-            this.hosOut1.Size = new System.Drawing.Size(81, 17);
-            this.hosOut1.TabIndex = 8;
-            this.hosOut1.Text = LookupText.StringLookup.JuxGFhoTj(7648);
-            this.hosOut1.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.visitCaption1.BackColor = System.Drawing.Color.Transparent;
+            this.visitCaption1.Font = new System.Drawing.Font(LookupText.StringLookup.JuxGFhoTj(7622), 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.visitCaption1.ForeColor = System.Drawing.Color.SteelBlue;
+            this.visitCaption1.Location = new System.Drawing.Point(15, 19);
+            this.visitCaption1.Name = LookupText.StringLookup.JuxGFhoTj(7630);
+            this.visitCaption1.Size = new System.Drawing.Size(81, 17);
+            this.visitCaption1.TabIndex = 8;
+            this.visitCaption1.Text = LookupText.StringLookup.JuxGFhoTj(7648);
+            this.visitCaption1.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
             // visitTitlePanel
             // 
@@ -379,22 +379,22 @@ namespace RaldeRa.Forms.Index
             this.panelCustomer.Controls.Add(this.dealCount2);
             this.panelCustomer.Controls.Add(this.dealUnit1);
             this.panelCustomer.Controls.Add(this.dealCount1);
-            this.panelCustomer.Controls.Add(this.hosLabel);
+            this.panelCustomer.Controls.Add(this.dealCaption);
             this.panelCustomer.Controls.Add(this.customerUnit4);
             this.panelCustomer.Controls.Add(this.customerUnit5);
             this.panelCustomer.Controls.Add(this.customerUnit3);
             this.panelCustomer.Controls.Add(this.customerUnit2);
             this.panelCustomer.Controls.Add(this.customerUnit1);
             this.panelCustomer.Controls.Add(this.customerCount5);
-            this.panelCustomer.Controls.Add(this.insureNo);
-            this.panelCustomer.Controls.Add(this.labelNot);
-            this.panelCustomer.Controls.Add(this.labelNop);
+            this.panelCustomer.Controls.Add(this.customerCount4);
+            this.panelCustomer.Controls.Add(this.customerCaption4);
+            this.panelCustomer.Controls.Add(this.customerCaption5);
             this.panelCustomer.Controls.Add(this.customerCount3);
             this.panelCustomer.Controls.Add(this.customerCaption3);
             this.panelCustomer.Controls.Add(this.customerCount2);
             this.panelCustomer.Controls.Add(this.customerCaption2);
-            this.panelCustomer.Controls.Add(this.insureOk);
-            this.panelCustomer.Controls.Add(this.labelOk);
+            this.panelCustomer.Controls.Add(this.customerCount1);
+            this.panelCustomer.Controls.Add(this.customerCaption1);
             this.panelCustomer.Dock = System.Windows.Forms.DockStyle.Top;
             this.panelCustomer.Location = new System.Drawing.Point(0, 29);
             this.panelCustomer.Name = LookupText.StringLookup.JuxGFhoTj(7774);
@@ -447,18 +447,18 @@ namespace RaldeRa.Forms.Index
             this.dealCount1.TabIndex = 26;
             this.dealCount1.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
-            // hosLabel
+            // dealCaption
             // 
-            this.hosLabel.BackColor = System.Drawing.Color.Transparent;
-            this.hosLabel.Font = new System.Drawing.Font(LookupText.StringLookup.JuxGFhoTj(7896), 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.hosLabel.ForeColor = System.Drawing.Color.Purple;
-            this.hosLabel.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            this.hosLabel.Location = new System.Drawing.Point(6, 160);
-            this.hosLabel.Name = LookupText.StringLookup.JuxGFhoTj(7904);
-            this.hosLabel.Size = new System.Drawing.Size(91, 17);
-            this.hosLabel.TabIndex = 25;
-            this.hosLabel.Text = LookupText.StringLookup.JuxGFhoTj(7922);
-            this.hosLabel.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.dealCaption.BackColor = System.Drawing.Color.Transparent;
+            this.dealCaption.Font = new System.Drawing.Font(LookupText.StringLookup.JuxGFhoTj(7896), 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.dealCaption.ForeColor = System.Drawing.Color.Purple;
+            this.dealCaption.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.dealCaption.Location = new System.Drawing.Point(6, 160);
+            this.dealCaption.Name = LookupText.StringLookup.JuxGFhoTj(7904);
+            this.dealCaption.Size = new System.Drawing.Size(91, 17);
+            this.dealCaption.TabIndex = 25;
+            this.dealCaption.Text = LookupText.StringLookup.JuxGFhoTj(7922);
+            this.dealCaption.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
             // customerUnit4
             // 
@@ -531,40 +531,40 @@ namespace RaldeRa.Forms.Index
             this.customerCount5.TabIndex = 19;
             this.customerCount5.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
-            // insureNo
+            // customerCount4
             // 
-            this.insureNo.BackColor = System.Drawing.Color.WhiteSmoke;
-            this.insureNo.Font = new System.Drawing.Font(LookupText.StringLookup.JuxGFhoTj(8126), 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.insureNo.ForeColor = System.Drawing.Color.Purple;
-            this.insureNo.Location = new System.Drawing.Point(104, 105);
-            this.insureNo.Name = LookupText.StringLookup.JuxGFhoTj(8134);
-            this.insureNo.Size = new System.Drawing.Size(70, 17);
-            this.insureNo.TabIndex = 18;
-            this.insureNo.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.customerCount4.BackColor = System.Drawing.Color.WhiteSmoke;
+            this.customerCount4.Font = new System.Drawing.Font(LookupText.StringLookup.JuxGFhoTj(8126), 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.customerCount4.ForeColor = System.Drawing.Color.Purple;
+            this.customerCount4.Location = new System.Drawing.Point(104, 105);
+            this.customerCount4.Name = LookupText.StringLookup.JuxGFhoTj(8134);
+            this.customerCount4.Size = new System.Drawing.Size(70, 17);
+            this.customerCount4.TabIndex = 18;
+            this.customerCount4.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
-            // labelNot
+            // customerCaption4
             // 
-            this.labelNot.BackColor = System.Drawing.Color.Transparent;
-            this.labelNot.Font = new System.Drawing.Font(LookupText.StringLookup.JuxGFhoTj(8172), 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.labelNot.ForeColor = System.Drawing.Color.SteelBlue;
-            this.labelNot.Location = new System.Drawing.Point(17, 105);
-            this.labelNot.Name = LookupText.StringLookup.JuxGFhoTj(8180);
-            this.labelNot.Size = new System.Drawing.Size(81, 17);
-            this.labelNot.TabIndex = 17;
-            this.labelNot.Text = LookupText.StringLookup.JuxGFhoTj(8220);
-            this.labelNot.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.customerCaption4.BackColor = System.Drawing.Color.Transparent;
+            this.customerCaption4.Font = new System.Drawing.Font(LookupText.StringLookup.JuxGFhoTj(8172), 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.customerCaption4.ForeColor = System.Drawing.Color.SteelBlue;
+            this.customerCaption4.Location = new System.Drawing.Point(17, 105);
+            this.customerCaption4.Name = LookupText.StringLookup.JuxGFhoTj(8180);
+            this.customerCaption4.Size = new System.Drawing.Size(81, 17);
+            this.customerCaption4.TabIndex = 17;
+            this.customerCaption4.Text = LookupText.StringLookup.JuxGFhoTj(8220);
+            this.customerCaption4.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
-            // labelNop
+            // customerCaption5
             // 
-            this.labelNop.BackColor = System.Drawing.Color.Transparent;
-            this.labelNop.Font = new System.Drawing.Font(LookupText.StringLookup.JuxGFhoTj(8234), 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.labelNop.ForeColor = System.Drawing.Color.SteelBlue;
-            this.labelNop.Location = new System.Drawing.Point(17, 133);
-            this.labelNop.Name = LookupText.StringLookup.JuxGFhoTj(8242);
-            this.labelNop.Size = new System.Drawing.Size(81, 17);
-            this.labelNop.TabIndex = 16;
-            this.labelNop.Text = LookupText.StringLookup.JuxGFhoTj(8276);
-            this.labelNop.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.customerCaption5.BackColor = System.Drawing.Color.Transparent;
+            this.customerCaption5.Font = new System.Drawing.Font(LookupText.StringLookup.JuxGFhoTj(8234), 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.customerCaption5.ForeColor = System.Drawing.Color.SteelBlue;
+            this.customerCaption5.Location = new System.Drawing.Point(17, 133);
+            this.customerCaption5.Name = LookupText.StringLookup.JuxGFhoTj(8242);
+            this.customerCaption5.Size = new System.Drawing.Size(81, 17);
+            this.customerCaption5.TabIndex = 16;
+            this.customerCaption5.Text = LookupText.StringLookup.JuxGFhoTj(8276);
+            this.customerCaption5.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
             // customerCount3
             // 
@@ -612,28 +612,28 @@ namespace RaldeRa.Forms.Index
             this.customerCaption2.Text = LookupText.StringLookup.JuxGFhoTj(8496);
             this.customerCaption2.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
-            // insureOk
+            // customerCount1
             // 
-            this.insureOk.BackColor = System.Drawing.Color.WhiteSmoke;
-            this.insureOk.Font = new System.Drawing.Font(LookupText.StringLookup.JuxGFhoTj(8510), 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.insureOk.ForeColor = System.Drawing.Color.Purple;
-            this.insureOk.Location = new System.Drawing.Point(104, 19);
-            this.insureOk.Name = LookupText.StringLookup.JuxGFhoTj(8518);
-            this.insureOk.Size = new System.Drawing.Size(70, 17);
-            this.insureOk.TabIndex = 9;
-            this.insureOk.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.customerCount1.BackColor = System.Drawing.Color.WhiteSmoke;
+            this.customerCount1.Font = new System.Drawing.Font(LookupText.StringLookup.JuxGFhoTj(8510), 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.customerCount1.ForeColor = System.Drawing.Color.Purple;
+            this.customerCount1.Location = new System.Drawing.Point(104, 19);
+            this.customerCount1.Name = LookupText.StringLookup.JuxGFhoTj(8518);
+            this.customerCount1.Size = new System.Drawing.Size(70, 17);
+            this.customerCount1.TabIndex = 9;
+            this.customerCount1.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
-            // labelOk
+            // customerCaption1
             // 
-            this.labelOk.BackColor = System.Drawing.Color.Transparent;
-            this.labelOk.Font = new System.Drawing.Font(LookupText.StringLookup.JuxGFhoTj(8554), 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.labelOk.ForeColor = System.Drawing.Color.SteelBlue;
-            this.labelOk.Location = new System.Drawing.Point(17, 19);
-            this.labelOk.Name = LookupText.StringLookup.JuxGFhoTj(8562);
-            this.labelOk.Size = new System.Drawing.Size(81, 17);
-            this.labelOk.TabIndex = 8;
-            this.labelOk.Text = LookupText.StringLookup.JuxGFhoTj(8600);
-            this.labelOk.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.customerCaption1.BackColor = System.Drawing.Color.Transparent;
+            this.customerCaption1.Font = new System.Drawing.Font(LookupText.StringLookup.JuxGFhoTj(8554), 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.customerCaption1.ForeColor = System.Drawing.Color.SteelBlue;
+            this.customerCaption1.Location = new System.Drawing.Point(17, 19);
+            this.customerCaption1.Name = LookupText.StringLookup.JuxGFhoTj(8562);
+            this.customerCaption1.Size = new System.Drawing.Size(81, 17);
+            this.customerCaption1.TabIndex = 8;
+            this.customerCaption1.Text = LookupText.StringLookup.JuxGFhoTj(8600);
+            this.customerCaption1.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
             // customerTitlePanel
             // 

@@ -122,7 +122,7 @@ namespace RaldeRa.Forms.Index
             string where = "";
             CFService service = new CFService();
             where = LookupText.StringLookup.JuxGFhoTj(3692) + DateTime.Now.ToString(LookupText.StringLookup.JuxGFhoTj(3730)) + LookupText.StringLookup.JuxGFhoTj(3754) + DateTime.Now.AddDays(1).ToString(LookupText.StringLookup.JuxGFhoTj(3772)) + LookupText.StringLookup.JuxGFhoTj(3796);
-            this.insureOk.Text = service.GetCounts(where);
+            this.customerCount1.Text = service.GetCounts(where);
 
             where = LookupText.StringLookup.JuxGFhoTj(3802) + DateTime.Now.AddDays(-1).ToString(LookupText.StringLookup.JuxGFhoTj(3840)) + LookupText.StringLookup.JuxGFhoTj(3864) + DateTime.Now.ToString(LookupText.StringLookup.JuxGFhoTj(3882)) + LookupText.StringLookup.JuxGFhoTj(3906);
             this.customerCount2.Text = service.GetCounts(where);
@@ -131,7 +131,7 @@ namespace RaldeRa.Forms.Index
             this.customerCount3.Text = service.GetCounts(where);
 
             where = LookupText.StringLookup.JuxGFhoTj(4032) + DateTime.Now.AddMonths(-1).ToString(LookupText.StringLookup.JuxGFhoTj(4070)) + LookupText.StringLookup.JuxGFhoTj(4094) + DateTime.Now.ToString(LookupText.StringLookup.JuxGFhoTj(4112)) + LookupText.StringLookup.JuxGFhoTj(4136);
-            this.insureNo.Text = service.GetCounts(where);
+            this.customerCount4.Text = service.GetCounts(where);
 
             where = LookupText.StringLookup.JuxGFhoTj(4142);
             this.customerCount5.Text = service.GetCounts(where);
@@ -397,14 +397,14 @@ namespace RaldeRa.Forms.Index
             string _lastDay = DateTime.Now.AddDays(1).ToString(LookupText.StringLookup.JuxGFhoTj(6778));
             // The three counts use three date windows: today to tomorrow, yesterday to today, and
             // a third pair both taken from today in two formats.
-            this.weClubNot2.Text = this.StatCustomerList(where, _firstDay, _lastDay);
+            this.visitCount1.Text = this.StatCustomerList(where, _firstDay, _lastDay);
 
             _firstDay = DateTime.Now.AddDays(-1).ToString(LookupText.StringLookup.JuxGFhoTj(6802));
             _lastDay = DateTime.Now.ToString(LookupText.StringLookup.JuxGFhoTj(6826));
-            this.weClubOut2.Text = this.StatCustomerList(where, _firstDay, _lastDay);
+            this.visitCount2.Text = this.StatCustomerList(where, _firstDay, _lastDay);
             _firstDay = DateTime.Now.ToString(LookupText.StringLookup.JuxGFhoTj(6850));
             _lastDay = DateTime.Now.ToString(LookupText.StringLookup.JuxGFhoTj(6874));
-            this.weClubNop2.Text = this.StatCustomerList(where, _firstDay, _lastDay);
+            this.visitCount3.Text = this.StatCustomerList(where, _firstDay, _lastDay);
         }
 
         private string StatCustomerList(string where, string t_start, string t_end)
