@@ -2193,7 +2193,7 @@ namespace RaldeRa.Forms
             }
         }
 
-        private void ResetChannelIndex(DTRecordEntity dtEntity)
+        private void ResetLineEntity(DTRecordEntity dtEntity)
         {
             dtEntity.IsRecord = false;
             dtEntity.StartTime = dtEntity.EndTime = string.Empty;
@@ -2323,7 +2323,7 @@ namespace RaldeRa.Forms
                             dtEntity.EndTime = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
                             if (dtEntity.IsRecord)
                             {
-                                // Endrecord must run before ResetChannelIndex. It reads PhyPath
+                                // Endrecord must run before ResetLineEntity. It reads PhyPath
                                 // and Recname, which the reset clears.
                                 Endrecord(dtEntity);
                                 dtEntity.IsRecord = false;
@@ -2331,7 +2331,7 @@ namespace RaldeRa.Forms
                             }
                             Channel_UpdateStatus(lpData.uChannelID, "挂断");
                             //刷新方法
-                            ResetChannelIndex(dtEntity);
+                            ResetLineEntity(dtEntity);
                             break;
                         case 3://振铃
                             // A ring marks the line with the other direction value. A later

@@ -8,6 +8,6 @@ namespace RaldeRa.Forms.Index
     internal static class LookupTables
     {
         /// <summary>通知类型到序号, LoadNoticeText 首次使用时建立</summary>
-        internal static Dictionary<string, int> ChannelIndex;
+        internal static Dictionary<string, int> NoticeTypeIndex;
     }
 }

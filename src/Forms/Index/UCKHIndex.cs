@@ -177,10 +177,10 @@ namespace RaldeRa.Forms.Index
                         AlarmService.lstAlarm.Add(title);
                     }
                     // The type-to-index map is built lazily and only once, then kept in the shared
-                    // LookupTables.ChannelIndex, so every later call and every other user of that
+                    // LookupTables.NoticeTypeIndex, so every later call and every other user of that
                     // table sees the same nine keys. Because it is a Dictionary, adding a
                     // duplicate key here would throw on first use.
-                    if (LookupTables.ChannelIndex == null)
+                    if (LookupTables.NoticeTypeIndex == null)
                     {
                         Dictionary<string, int> typeMap = new Dictionary<string, int>(9);
                         typeMap.Add(LookupText.StringLookup.JuxGFhoTj(4916), 0);
@@ -192,10 +192,10 @@ namespace RaldeRa.Forms.Index
                         typeMap.Add(LookupText.StringLookup.JuxGFhoTj(5004), 6);
                         typeMap.Add(LookupText.StringLookup.JuxGFhoTj(5016), 7);
                         typeMap.Add(LookupText.StringLookup.JuxGFhoTj(5032), 8);
-                        LookupTables.ChannelIndex = typeMap;
+                        LookupTables.NoticeTypeIndex = typeMap;
                     }
                     int typeIndex;
-                    if (LookupTables.ChannelIndex.TryGetValue(type, out typeIndex))
+                    if (LookupTables.NoticeTypeIndex.TryGetValue(type, out typeIndex))
                     {
                         // Indexes 0 to 7 each get their own text. Index 8 falls through to the
                         // default branch, so it shares the default text.
