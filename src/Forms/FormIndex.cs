@@ -321,7 +321,7 @@ namespace RaldeRa.Forms
             // 
             this.statusWeb.BackColor = Color.FromArgb(202, 221, 244);
             this.statusWeb.ForeColor = Color.Black;
-            this.statusWeb.Image = (Image)RaldeRa.Properties.Resources.CpvgokImX();
+            this.statusWeb.Image = RaldeRa.Properties.Resources.CpvgokImX();
             this.statusWeb.ImageScaling = ToolStripItemImageScaling.None;
             this.statusWeb.LinkColor = Color.Blue;
             this.statusWeb.Name = StringLookup.JuxGFhoTj(13324);
@@ -336,7 +336,7 @@ namespace RaldeRa.Forms
             // 
             this.statusSupport.BackColor = Color.FromArgb(202, 221, 244);
             this.statusSupport.ForeColor = Color.Black;
-            this.statusSupport.Image = (Image)RaldeRa.Properties.Resources.lHMRoXaADE();
+            this.statusSupport.Image = RaldeRa.Properties.Resources.lHMRoXaADE();
             this.statusSupport.LinkColor = Color.Blue;
             this.statusSupport.Name = StringLookup.JuxGFhoTj(13440);
             this.statusSupport.Size = new Size(53, 24);
@@ -617,7 +617,7 @@ namespace RaldeRa.Forms
             // navigatorBar
             // 
             this.navigatorBar.AddNewItem = null;
-            this.navigatorBar.BackgroundImage = (Image)ImageResources.Image23();
+            this.navigatorBar.BackgroundImage = ImageResources.NavigatorBackground();
             this.navigatorBar.CountItem = null;
             this.navigatorBar.DeleteItem = null;
             this.navigatorBar.Dock = DockStyle.Bottom;
@@ -647,7 +647,7 @@ namespace RaldeRa.Forms
             // navButton1
             // 
             this.navButton1.ForeColor = Color.DarkSlateGray;
-            this.navButton1.Image = (Image)RaldeRa.Properties.Resources.CpvgokImX();
+            this.navButton1.Image = RaldeRa.Properties.Resources.CpvgokImX();
             this.navButton1.ImageScaling = ToolStripItemImageScaling.None;
             this.navButton1.ImageTransparentColor = Color.Magenta;
             this.navButton1.Name = StringLookup.JuxGFhoTj(14426);
@@ -657,7 +657,7 @@ namespace RaldeRa.Forms
             // navButton2
             // 
             this.navButton2.ForeColor = Color.DarkSlateGray;
-            this.navButton2.Image = (Image)RaldeRa.Properties.Resources.bx5r865EM();
+            this.navButton2.Image = RaldeRa.Properties.Resources.bx5r865EM();
             this.navButton2.ImageTransparentColor = Color.Magenta;
             this.navButton2.Name = StringLookup.JuxGFhoTj(14466);
             this.navButton2.Size = new Size(73, 22);
@@ -666,7 +666,7 @@ namespace RaldeRa.Forms
             // navButton3
             // 
             this.navButton3.ForeColor = Color.DarkSlateGray;
-            this.navButton3.Image = (Image)RaldeRa.Properties.Resources.Bx7aFUtIO();
+            this.navButton3.Image = RaldeRa.Properties.Resources.Bx7aFUtIO();
             this.navButton3.ImageScaling = ToolStripItemImageScaling.None;
             this.navButton3.ImageTransparentColor = Color.Magenta;
             this.navButton3.Name = StringLookup.JuxGFhoTj(14506);
@@ -676,7 +676,7 @@ namespace RaldeRa.Forms
             // navButton4
             // 
             this.navButton4.ForeColor = Color.DarkSlateGray;
-            this.navButton4.Image = (Image)RaldeRa.Properties.Resources.UBP5jrWnr();
+            this.navButton4.Image = RaldeRa.Properties.Resources.UBP5jrWnr();
             this.navButton4.ImageScaling = ToolStripItemImageScaling.None;
             this.navButton4.ImageTransparentColor = Color.Magenta;
             this.navButton4.Name = StringLookup.JuxGFhoTj(14546);
@@ -686,7 +686,7 @@ namespace RaldeRa.Forms
             // navButton5
             // 
             this.navButton5.ForeColor = Color.DarkSlateGray;
-            this.navButton5.Image = (Image)RaldeRa.Properties.Resources.SHEpTMli7();
+            this.navButton5.Image = RaldeRa.Properties.Resources.SHEpTMli7();
             this.navButton5.ImageScaling = ToolStripItemImageScaling.None;
             this.navButton5.ImageTransparentColor = Color.Magenta;
             this.navButton5.Name = StringLookup.JuxGFhoTj(14586);
@@ -696,7 +696,7 @@ namespace RaldeRa.Forms
             // navButton6
             // 
             this.navButton6.ForeColor = Color.DarkSlateGray;
-            this.navButton6.Image = (Image)RaldeRa.Properties.Resources.cooYFTUMB();
+            this.navButton6.Image = RaldeRa.Properties.Resources.cooYFTUMB();
             this.navButton6.ImageScaling = ToolStripItemImageScaling.None;
             this.navButton6.ImageTransparentColor = Color.Magenta;
             this.navButton6.Name = StringLookup.JuxGFhoTj(14626);
@@ -706,7 +706,7 @@ namespace RaldeRa.Forms
             // navButton7
             // 
             this.navButton7.ForeColor = Color.DarkSlateGray;
-            this.navButton7.Image = (Image)RaldeRa.Properties.Resources.FcpqooFaF();
+            this.navButton7.Image = RaldeRa.Properties.Resources.FcpqooFaF();
             this.navButton7.ImageScaling = ToolStripItemImageScaling.None;
             this.navButton7.ImageTransparentColor = Color.Magenta;
             this.navButton7.Name = StringLookup.JuxGFhoTj(14666);
@@ -716,7 +716,7 @@ namespace RaldeRa.Forms
             // navButton8
             // 
             this.navButton8.ForeColor = Color.DarkSlateGray;
-            this.navButton8.Image = (Image)RaldeRa.Properties.Resources.ymC0TOjM3();
+            this.navButton8.Image = RaldeRa.Properties.Resources.ymC0TOjM3();
             this.navButton8.ImageScaling = ToolStripItemImageScaling.None;
             this.navButton8.ImageTransparentColor = Color.Magenta;
             this.navButton8.Name = StringLookup.JuxGFhoTj(14708);
@@ -726,7 +726,7 @@ namespace RaldeRa.Forms
             // navButton9
             // 
             this.navButton9.ForeColor = Color.DarkSlateGray;
-            this.navButton9.Image = (Image)RaldeRa.Properties.Resources.aj();
+            this.navButton9.Image = RaldeRa.Properties.Resources.aj();
             this.navButton9.ImageScaling = ToolStripItemImageScaling.None;
             this.navButton9.ImageTransparentColor = Color.Magenta;
             this.navButton9.Name = StringLookup.JuxGFhoTj(14750);
@@ -736,7 +736,7 @@ namespace RaldeRa.Forms
             // navButton10
             // 
             this.navButton10.ForeColor = Color.DarkSlateGray;
-            this.navButton10.Image = (Image)RaldeRa.Properties.Resources.uIy72W0u2();
+            this.navButton10.Image = RaldeRa.Properties.Resources.uIy72W0u2();
             this.navButton10.ImageScaling = ToolStripItemImageScaling.None;
             this.navButton10.ImageTransparentColor = Color.Magenta;
             this.navButton10.Name = StringLookup.JuxGFhoTj(14790);
@@ -746,7 +746,7 @@ namespace RaldeRa.Forms
             // navButton11
             // 
             this.navButton11.ForeColor = Color.DarkSlateGray;
-            this.navButton11.Image = (Image)RaldeRa.Properties.Resources.O7Ki24mR2();
+            this.navButton11.Image = RaldeRa.Properties.Resources.O7Ki24mR2();
             this.navButton11.ImageScaling = ToolStripItemImageScaling.None;
             this.navButton11.ImageTransparentColor = Color.Magenta;
             this.navButton11.Name = StringLookup.JuxGFhoTj(14830);
@@ -845,7 +845,7 @@ namespace RaldeRa.Forms
             // toolMain
             // 
             this.toolMain.BackColor = Color.Transparent;
-            this.toolMain.BackgroundImage = (Image)ImageResources.Image22();
+            this.toolMain.BackgroundImage = ImageResources.ToolbarBackground();
             this.toolMain.GripStyle = ToolStripGripStyle.Hidden;
             this.toolMain.ImageScalingSize = new Size(54, 54);
             this.toolMain.Items.AddRange(new ToolStripItem[] {
@@ -913,7 +913,7 @@ namespace RaldeRa.Forms
             // 
             // menuBase
             // 
-            this.menuBase.Image = (Image)RaldeRa.Properties.Resources.CpvgokImX();
+            this.menuBase.Image = RaldeRa.Properties.Resources.CpvgokImX();
             this.menuBase.ImageScaling = ToolStripItemImageScaling.None;
             this.menuBase.Name = StringLookup.JuxGFhoTj(15342);
             this.menuBase.Size = new Size(152, 22);
@@ -922,7 +922,7 @@ namespace RaldeRa.Forms
             // 
             // menuCustomerParam
             // 
-            this.menuCustomerParam.Image = (Image)RaldeRa.Properties.Resources.Bx7aFUtIO();
+            this.menuCustomerParam.Image = RaldeRa.Properties.Resources.Bx7aFUtIO();
             this.menuCustomerParam.ImageScaling = ToolStripItemImageScaling.None;
             this.menuCustomerParam.Name = StringLookup.JuxGFhoTj(15374);
             this.menuCustomerParam.Size = new Size(152, 22);
@@ -931,7 +931,7 @@ namespace RaldeRa.Forms
             // 
             // menuSal
             // 
-            this.menuSal.Image = (Image)RaldeRa.Properties.Resources.aj();
+            this.menuSal.Image = RaldeRa.Properties.Resources.aj();
             this.menuSal.ImageScaling = ToolStripItemImageScaling.None;
             this.menuSal.Name = StringLookup.JuxGFhoTj(15406);
             this.menuSal.Size = new Size(152, 22);
@@ -940,7 +940,7 @@ namespace RaldeRa.Forms
             // 
             // menuAddPart
             // 
-            this.menuAddPart.Image = (Image)RaldeRa.Properties.Resources.KBxGBYviV0();
+            this.menuAddPart.Image = RaldeRa.Properties.Resources.KBxGBYviV0();
             this.menuAddPart.ImageScaling = ToolStripItemImageScaling.None;
             this.menuAddPart.Name = StringLookup.JuxGFhoTj(15434);
             this.menuAddPart.Size = new Size(152, 22);
@@ -950,7 +950,7 @@ namespace RaldeRa.Forms
             // 
             // menuColumn
             // 
-            this.menuColumn.Image = (Image)RaldeRa.Properties.Resources.UBP5jrWnr();
+            this.menuColumn.Image = RaldeRa.Properties.Resources.UBP5jrWnr();
             this.menuColumn.ImageScaling = ToolStripItemImageScaling.None;
             this.menuColumn.Name = StringLookup.JuxGFhoTj(15466);
             this.menuColumn.Size = new Size(152, 22);
@@ -964,7 +964,7 @@ namespace RaldeRa.Forms
             // 
             // menuMyAccount
             // 
-            this.menuMyAccount.Image = (Image)RaldeRa.Properties.Resources.bx5r865EM();
+            this.menuMyAccount.Image = RaldeRa.Properties.Resources.bx5r865EM();
             this.menuMyAccount.ImageScaling = ToolStripItemImageScaling.None;
             this.menuMyAccount.Name = StringLookup.JuxGFhoTj(15542);
             this.menuMyAccount.Size = new Size(152, 22);
@@ -973,7 +973,7 @@ namespace RaldeRa.Forms
             // 
             // menuRole
             // 
-            this.menuRole.Image = (Image)RaldeRa.Properties.Resources.SHEpTMli7();
+            this.menuRole.Image = RaldeRa.Properties.Resources.SHEpTMli7();
             this.menuRole.ImageScaling = ToolStripItemImageScaling.None;
             this.menuRole.Name = StringLookup.JuxGFhoTj(15574);
             this.menuRole.Size = new Size(152, 22);
@@ -982,7 +982,7 @@ namespace RaldeRa.Forms
             // 
             // menuGroup
             // 
-            this.menuGroup.Image = (Image)RaldeRa.Properties.Resources.cooYFTUMB();
+            this.menuGroup.Image = RaldeRa.Properties.Resources.cooYFTUMB();
             this.menuGroup.ImageScaling = ToolStripItemImageScaling.None;
             this.menuGroup.Name = StringLookup.JuxGFhoTj(15606);
             this.menuGroup.Size = new Size(152, 22);
@@ -991,7 +991,7 @@ namespace RaldeRa.Forms
             // 
             // menuUser
             // 
-            this.menuUser.Image = (Image)RaldeRa.Properties.Resources.FcpqooFaF();
+            this.menuUser.Image = RaldeRa.Properties.Resources.FcpqooFaF();
             this.menuUser.ImageScaling = ToolStripItemImageScaling.None;
             this.menuUser.Name = StringLookup.JuxGFhoTj(15638);
             this.menuUser.Size = new Size(152, 22);
@@ -1005,7 +1005,7 @@ namespace RaldeRa.Forms
             // 
             // menuPrintTemplate
             // 
-            this.menuPrintTemplate.Image = (Image)RaldeRa.Properties.Resources.aj();
+            this.menuPrintTemplate.Image = RaldeRa.Properties.Resources.aj();
             this.menuPrintTemplate.ImageScaling = ToolStripItemImageScaling.None;
             this.menuPrintTemplate.Name = StringLookup.JuxGFhoTj(15714);
             this.menuPrintTemplate.Size = new Size(152, 22);
@@ -1014,7 +1014,7 @@ namespace RaldeRa.Forms
             // 
             // menuSmsSet
             // 
-            this.menuSmsSet.Image = (Image)RaldeRa.Properties.Resources.uIy72W0u2();
+            this.menuSmsSet.Image = RaldeRa.Properties.Resources.uIy72W0u2();
             this.menuSmsSet.ImageScaling = ToolStripItemImageScaling.None;
             this.menuSmsSet.Name = StringLookup.JuxGFhoTj(15746);
             this.menuSmsSet.Size = new Size(152, 22);
@@ -1023,7 +1023,7 @@ namespace RaldeRa.Forms
             // 
             // menuEmail
             // 
-            this.menuEmail.Image = (Image)RaldeRa.Properties.Resources.O7Ki24mR2();
+            this.menuEmail.Image = RaldeRa.Properties.Resources.O7Ki24mR2();
             this.menuEmail.ImageScaling = ToolStripItemImageScaling.None;
             this.menuEmail.Name = StringLookup.JuxGFhoTj(15778);
             this.menuEmail.Size = new Size(152, 22);
@@ -1040,7 +1040,7 @@ namespace RaldeRa.Forms
             // panelLogo
             // 
             this.panelLogo.BackColor = Color.FromArgb(234, 247, 254);
-            this.panelLogo.BackgroundImage = (Image)ImageResources.Image21();
+            this.panelLogo.BackgroundImage = ImageResources.LogoBackground();
             this.panelLogo.BackgroundImageLayout = ImageLayout.None;
             this.panelLogo.Controls.Add(this.webAuth);
             this.panelLogo.Controls.Add(this.lblDate);
@@ -2282,13 +2282,12 @@ namespace RaldeRa.Forms
         protected override void DefWndProc(ref System.Windows.Forms.Message m)
         {
             // Device events arrive as window messages because InitTelDevice registers this form's
-            // handle with QNV_Event for every channel. Only message 0xBD0 is handled here. Every
-            // other message goes on to the base procedure, so that default branch must stay or the
-            // form stops processing ordinary window messages.
+            // handle with QNV_Event for every channel. Only the SDK's event message is handled
+            // here. Every other message goes on to the base procedure, so that default branch must
+            // stay or the form stops processing ordinary window messages.
             switch (m.Msg)
             {
-                // 0xBD0 is the message id the SDK posts to the registered window.
-                case 0xBD0:
+                case BriSDKLib.BRI_EVENT_MESSAGE:
                     // LParam points to an SDK-owned event block. It is copied into a managed
                     // struct before any field is read.
                     BriSDKLib.TBriEvent_Data lpData = (BriSDKLib.TBriEvent_Data)Marshal.PtrToStructure(m.LParam, typeof(BriSDKLib.TBriEvent_Data));
@@ -2302,7 +2301,7 @@ namespace RaldeRa.Forms
                     // Selecting the event's channel in the combo box matters later. callPhone
                     // dials on comboChannel.SelectedIndex, so the next outgoing call uses the line
                     // that last raised an event.
-                    comboChannel.SelectedIndex = (int)lpData.uChannelID;
+                    comboChannel.SelectedIndex = lpData.uChannelID;
                     switch (lpData.lEventType)
                     {
                         case 1://摘机

@@ -136,17 +136,17 @@ namespace ImageAssets {
             return ((System.Drawing.Bitmap)(obj));
         }
         
-        internal static System.Drawing.Bitmap Image21() {
+        internal static System.Drawing.Bitmap LogoBackground() {
             object obj = ResourceManager.GetObject("yqdUSqZvG", resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
-        internal static System.Drawing.Bitmap Image22() {
+        internal static System.Drawing.Bitmap ToolbarBackground() {
             object obj = ResourceManager.GetObject("w", resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
-        internal static System.Drawing.Bitmap Image23() {
+        internal static System.Drawing.Bitmap NavigatorBackground() {
             object obj = ResourceManager.GetObject("MDerAxFgB", resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }

@@ -290,8 +290,8 @@ namespace RaldeRa.Forms.Index
             this.dgList_Visit.DataSource = service.GetSeeList(otherwhere, 0);
             service = null;
             WinControl.SetDataGridViewStyle(this.dgList_Visit);
-            WinControl.AddImageColumn(LookupText.StringLookup.JuxGFhoTj(5882), this.dgList_Visit, "", LookupText.StringLookup.JuxGFhoTj(5908), RaldeRa.Properties.Resources.EcdLGAAgl(), 0x23, false);
-            WinControl.AddImageColumn(LookupText.StringLookup.JuxGFhoTj(5916), this.dgList_Visit, "", LookupText.StringLookup.JuxGFhoTj(5936), RaldeRa.Properties.Resources.c1ARYLptLJ(), 0x23, true);
+            WinControl.AddImageColumn(LookupText.StringLookup.JuxGFhoTj(5882), this.dgList_Visit, "", LookupText.StringLookup.JuxGFhoTj(5908), RaldeRa.Properties.Resources.EcdLGAAgl(), 35, false);
+            WinControl.AddImageColumn(LookupText.StringLookup.JuxGFhoTj(5916), this.dgList_Visit, "", LookupText.StringLookup.JuxGFhoTj(5936), RaldeRa.Properties.Resources.c1ARYLptLJ(), 35, true);
             WinControl.AddTextBoxColumn(LookupText.StringLookup.JuxGFhoTj(5944), this.dgList_Visit, LookupText.StringLookup.JuxGFhoTj(5954), LookupText.StringLookup.JuxGFhoTj(5964), 0, false);
             WinControl.AddTextBoxColumn(LookupText.StringLookup.JuxGFhoTj(5974), this.dgList_Visit, LookupText.StringLookup.JuxGFhoTj(5988), LookupText.StringLookup.JuxGFhoTj(6002), 0, false);
             WinControl.AddTextBoxColumn(LookupText.StringLookup.JuxGFhoTj(6016), this.dgList_Visit, LookupText.StringLookup.JuxGFhoTj(6034), LookupText.StringLookup.JuxGFhoTj(6052), 0, false);

@@ -360,7 +360,7 @@ namespace RaldeRa.Forms.User
 
         private void lblUserOption_Click(object sender, EventArgs e)
         {
-            ALNOVIK.AppCommons.Common.QCommon.openUrl(string.Format("https://login.example/"));
+            ALNOVIK.AppCommons.Common.QCommon.openUrl("https://login.example/");
         }
     }
 }
