@@ -2647,8 +2647,7 @@ namespace RaldeRa.Forms
             // Bytes above 0x7F cannot be represented in ASCII and are decoded as '?'. Trailing NUL
             // padding is kept here, and callers strip it with Replace("\0").
             ASCIIEncoding encoding = new ASCIIEncoding();
-            String constructedString = encoding.GetString(characters);
-            return (constructedString);
+            return encoding.GetString(characters);
         }
 
         #endregion

@@ -27,8 +27,7 @@ namespace RaldeRa.AppCode.User
             JsonCondition = "{ConditionSqlParams:["
                 + string.Format("{{Condition:\" and ({0}) \"}}", condition)
                 + "]}";
-            DataTable dtbl = SearchList();
-            return dtbl;
+            return SearchList();
         }
 
         /// <summary>

@@ -70,8 +70,7 @@ namespace RaldeRa.AppCode.User
         {
             this.Function = "UserService.SearchUserName";
             this.JsonCondition = "where memberid = '" + FunctionParam.Memberid + "'";
-            DataTable dt = this.SearchList();
-            return dt;
+            return this.SearchList();
         }
         /// <summary>
         /// 获的当前用户的人员组下的账户名
@@ -96,8 +95,7 @@ namespace RaldeRa.AppCode.User
             }
             this.JsonCondition = "where" + string.Format(@" ({0})", sqlPart);
             this.JsonData = this.ObjectToJson(new { memberid = FunctionParam.Memberid, username = FunctionParam.UserName });
-            DataTable dt = this.SearchList();
-            return dt;
+            return this.SearchList();
         }
 
         /// <summary>
@@ -282,8 +280,7 @@ namespace RaldeRa.AppCode.User
         /// <returns>用户昵称</returns>
         public string GetNick()
         {
-            string Nick = this.GetInfo("nick","wj_user",string.Format ("where username = '{0}'", EscapeSql(FunctionParam.UserName))); 
-            return Nick;
+            return this.GetInfo("nick","wj_user",string.Format ("where username = '{0}'", EscapeSql(FunctionParam.UserName)));
         }
 
         /// <summary>
@@ -293,8 +290,7 @@ namespace RaldeRa.AppCode.User
         /// <returns>用户名</returns>
         public string GetUserName(string Email)
         {
-            string UserName =this.GetInfo("UserName", "wj_user", string.Format("where UserEmail = '{0}'" ,EscapeSql(Email))); 
-            return UserName;
+            return this.GetInfo("UserName", "wj_user", string.Format("where UserEmail = '{0}'" ,EscapeSql(Email)));
         }
 
         /// <summary>
