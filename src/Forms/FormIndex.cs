@@ -2095,13 +2095,12 @@ namespace RaldeRa.Forms
                         }
                     }
                     service = null;
-                    Thread.Sleep(10000);
                 }
                 catch
                 {
                     // A failed check is tried again at the next round.
-                    Thread.Sleep(10000);
                 }
+                Thread.Sleep(10000);
             }
         }
 
