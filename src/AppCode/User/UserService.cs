@@ -50,7 +50,7 @@ namespace RaldeRa.AppCode.User
         {
             this.Function = "UserService.IsRegistUser";
             this.JsonCondition = " where memberid=@memberid and username=@username";
-            this.JsonData = this.ObjectToJson(new { memberid = FunctionParam.Memberid, username = FunctionParam.UserName });
+            this.JsonData = SignedInUserData();
             DataTable dt = this.SearchList();
             if (dt != null && dt.Rows.Count > 0)
             {
@@ -94,7 +94,7 @@ namespace RaldeRa.AppCode.User
                 sqlPart = string.Format(@"{0} and username = @username", sqlPart);
             }
             this.JsonCondition = "where" + string.Format(@" ({0})", sqlPart);
-            this.JsonData = this.ObjectToJson(new { memberid = FunctionParam.Memberid, username = FunctionParam.UserName });
+            this.JsonData = SignedInUserData();
             return this.SearchList();
         }
 
@@ -149,7 +149,7 @@ namespace RaldeRa.AppCode.User
         {
             RaldeRa.AppCode.User.UserManageService ums = new RaldeRa.AppCode.User.UserManageService();
             string condition = "memberid=@memberid and username=@username";
-            ums.JsonData = ums.ObjectToJson(new { memberid = FunctionParam.Memberid, username = FunctionParam.UserName });
+            ums.JsonData = SignedInUserData();
             DataTable dt = ums.SearchUserManage(condition);
 
             if (dt != null && dt.Rows.Count > 0)
@@ -261,7 +261,7 @@ namespace RaldeRa.AppCode.User
 
             this.Function = "UserService.GetUserInfo";
             this.JsonCondition = "where memberid=@memberid and username=@username";
-            this.JsonData = this.ObjectToJson(new { memberid = FunctionParam.Memberid, username = FunctionParam.UserName });
+            this.JsonData = SignedInUserData();
             DataTable dt = this.SearchList();
             if (dt != null && dt.Rows.Count > 0)
             {
@@ -291,6 +291,14 @@ namespace RaldeRa.AppCode.User
         public string GetUserName(string Email)
         {
             return this.GetInfo("UserName", "wj_user", string.Format("where UserEmail = '{0}'" ,EscapeSql(Email)));
+        }
+
+        /// <summary>
+        /// 当前登录账户的参数 (@memberid, @username)
+        /// </summary>
+        private string SignedInUserData()
+        {
+            return this.ObjectToJson(new { memberid = FunctionParam.Memberid, username = FunctionParam.UserName });
         }
 
         /// <summary>
